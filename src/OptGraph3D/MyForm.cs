@@ -1,0 +1,2839 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace OptGraph3D
+{
+    public partial class MyForm : Form
+    {
+
+        #region 変数
+
+        private System.Drawing.Graphics g1; // PictureBox1 に表示するグラフィック オブジェクトを作成
+        private System.Drawing.Graphics g2; // PictureBox2 に表示するグラフィック オブジェクトを作成
+        private System.Drawing.Graphics g3; // PictureBox3 に表示するグラフィック オブジェクトを作成
+        private System.Drawing.Graphics g4; // PictureBox4 に表示するグラフィック オブジェクトを作成
+        private System.Drawing.Graphics g5; // PictureBox5 に表示するグラフィック オブジェクトを作成
+
+        private FormGraphViewCancel fcancel;
+
+        private System.Drawing.Pen pen_graph1_axis_line_color;
+        private System.Drawing.Pen pen_graph2_axis_line_color;
+        private System.Drawing.Pen pen_graph3_axis_line_color;
+        private System.Drawing.Pen pen_graph4_axis_line_color;
+
+        private System.Drawing.Pen pen_graph1_axis_scale_line_color1;
+        private System.Drawing.Pen pen_graph2_axis_scale_line_color1;
+        private System.Drawing.Pen pen_graph3_axis_scale_line_color1;
+        private System.Drawing.Pen pen_graph4_axis_scale_line_color1;
+        private System.Drawing.Pen pen_graph1_axis_scale_line_color2;
+        private System.Drawing.Pen pen_graph2_axis_scale_line_color2;
+        private System.Drawing.Pen pen_graph3_axis_scale_line_color2;
+        private System.Drawing.Pen pen_graph4_axis_scale_line_color2;
+        private System.Drawing.Pen pen_graph1_axis_scale_line_color3;
+        private System.Drawing.Pen pen_graph2_axis_scale_line_color3;
+        private System.Drawing.Pen pen_graph3_axis_scale_line_color3;
+        private System.Drawing.Pen pen_graph4_axis_scale_line_color3;
+
+        private System.Drawing.Brush gradation_back_side_brush;
+        private System.Drawing.Pen pen_front_side1;
+        private System.Drawing.Pen pen_front_side2;
+        private System.Drawing.Pen pen_back_side1;
+        private System.Drawing.Pen pen_back_side2;
+
+        private System.Drawing.SolidBrush brush_x_axis_scale_bumbering1;
+        private System.Drawing.SolidBrush brush_x_axis_scale_bumbering2;
+        private System.Drawing.SolidBrush brush_x_axis_scale_bumbering3;
+        private System.Drawing.SolidBrush brush_x_axis_scale_bumbering4;
+        private System.Drawing.SolidBrush brush_y_axis_scale_bumbering1;
+        private System.Drawing.SolidBrush brush_y_axis_scale_bumbering2;
+        private System.Drawing.SolidBrush brush_y_axis_scale_bumbering3;
+        private System.Drawing.SolidBrush brush_y_axis_scale_bumbering4;
+        private System.Drawing.SolidBrush brush_z_axis_scale_bumbering1;
+        private System.Drawing.SolidBrush brush_z_axis_scale_bumbering2;
+        private System.Drawing.SolidBrush brush_z_axis_scale_bumbering3;
+        private System.Drawing.SolidBrush brush_z_axis_scale_bumbering4;
+
+        private System.Drawing.SolidBrush brush_x_axis_label1;
+        private System.Drawing.SolidBrush brush_x_axis_label2;
+        private System.Drawing.SolidBrush brush_x_axis_label3;
+        private System.Drawing.SolidBrush brush_x_axis_label4;
+        private System.Drawing.SolidBrush brush_y_axis_label1;
+        private System.Drawing.SolidBrush brush_y_axis_label2;
+        private System.Drawing.SolidBrush brush_y_axis_label3;
+        private System.Drawing.SolidBrush brush_y_axis_label4;
+        private System.Drawing.SolidBrush brush_z_axis_label1;
+        private System.Drawing.SolidBrush brush_z_axis_label2;
+        private System.Drawing.SolidBrush brush_z_axis_label3;
+        private System.Drawing.SolidBrush brush_z_axis_label4;
+
+        private double SINT1;
+        private double SINP1;
+        private double COST1;
+        private double COSP1;
+        private double COST_COSP1;
+        private double SINT_COSP1;
+        private double SINT2;
+        private double SINP2;
+        private double COST2;
+        private double COSP2;
+        private double COST_COSP2;
+        private double SINT_COSP2;
+        private double SINT3;
+        private double SINP3;
+        private double COST3;
+        private double COSP3;
+        private double COST_COSP3;
+        private double SINT_COSP3;
+        private double SINT4;
+        private double SINP4;
+        private double COST4;
+        private double COSP4;
+        private double COST_COSP4;
+        private double SINT_COSP4;
+
+        private double tmp_z1;
+        private double tmp_z2;
+        private double tmp_z3;
+        private double tmp_z4;
+        private int actual_size1;
+        private int actual_size2;
+        private int actual_size3;
+        private int actual_size4;
+        private Color particle_color;
+
+        private int XMAX1;
+        private int YMAX1;
+        private int XMAX2;
+        private int YMAX2;
+        private int XMAX3;
+        private int YMAX3;
+        private int XMAX4;
+        private int YMAX4;
+        /// <summary>
+        /// Horizon arrays, one slot per screen column offset by the picture width. ymin holds the
+        /// highest y drawn so far and ymax the lowest.
+        /// </summary>
+        private int[] ymin1;
+        private int[] ymin2;
+        private int[] ymin3;
+        private int[] ymin4;
+        private int[] ymax1;
+        private int[] ymax2;
+        private int[] ymax3;
+        private int[] ymax4;
+
+        /// <summary>
+        /// The old_* fields hold the parameters from the last full redraw.
+        /// check_graph_parameter_changed compares against them to decide whether a redraw is
+        /// needed.
+        /// </summary>
+        private int old_windows_width;
+        private int old_windows_height;
+        private unsafe SByte* old_formula;
+        private double old_x_max;
+        private double old_x_min;
+        private double old_y_max;
+        private double old_y_min;
+        private double old_z_max;
+        private double old_z_min;
+        private bool old_b_disp_graph1;
+        private bool old_b_disp_graph2;
+        private bool old_b_disp_graph3;
+        private bool old_b_disp_graph4;
+        private bool old_b_disp_x_axis1;
+        private bool old_b_disp_x_axis2;
+        private bool old_b_disp_x_axis3;
+        private bool old_b_disp_x_axis4;
+        private bool old_b_disp_y_axis1;
+        private bool old_b_disp_y_axis2;
+        private bool old_b_disp_y_axis3;
+        private bool old_b_disp_y_axis4;
+        private bool old_b_disp_z_axis1;
+        private bool old_b_disp_z_axis2;
+        private bool old_b_disp_z_axis3;
+        private bool old_b_disp_z_axis4;
+        private bool old_b_disp_gradation1;
+        private bool old_b_disp_gradation2;
+        private bool old_b_disp_gradation3;
+        private bool old_b_disp_gradation4;
+        private bool old_b_disp_wire_frame1;
+        private bool old_b_disp_wire_frame2;
+        private bool old_b_disp_wire_frame3;
+        private bool old_b_disp_wire_frame4;
+        private int old_azimuth1;
+        private int old_azimuth2;
+        private int old_azimuth3;
+        private int old_azimuth4;
+        private int old_zenith1;
+        private int old_zenith2;
+        private int old_zenith3;
+        private int old_zenith4;
+        private int old_size1;
+        private int old_size2;
+        private int old_size3;
+        private int old_size4;
+        private int old_x0_1;
+        private int old_x0_2;
+        private int old_x0_3;
+        private int old_x0_4;
+        private int old_y0_1;
+        private int old_y0_2;
+        private int old_y0_3;
+        private int old_y0_4;
+        private int old_wire_frame_roughness;
+        private int old_gradation_roughness;
+        private bool old_b_use_dll_function;
+        private bool old_b_load_dll_function_parameters_automatically;
+
+        /// <summary>
+        /// These flags start true so that the first render draws every view instead of reusing a
+        /// cache that is still empty.
+        /// </summary>
+        private bool b_graph_parameter_changed1 = true;
+        private bool b_graph_parameter_changed2 = true;
+        private bool b_graph_parameter_changed3 = true;
+        private bool b_graph_parameter_changed4 = true;
+
+        #endregion
+
+        #region グラフ用画像
+
+        private System.Drawing.Bitmap bmp1;
+        private System.Drawing.Bitmap bmp2;
+        private System.Drawing.Bitmap bmp3;
+        private System.Drawing.Bitmap bmp4;
+        private System.Drawing.Bitmap bmp5;
+
+        #endregion
+
+        #region テキストデータ用の変数
+
+        private int iteration;
+
+        #endregion
+
+        public MyForm()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// If the defaults file cannot be read, the form closes. Otherwise the order matters.
+        /// Parameters are taken first, then the layout and picture boxes, then pens. The first
+        /// render comes before save_bitmap so the cache holds it, and the baseline is saved last.
+        /// </summary>
+        private void MyForm_Load(object sender, EventArgs e)
+        {
+            if (!Module1.read_default_settings())
+            {
+                System.Windows.Forms.MessageBox.Show("Can't open file default_settings.txt",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                this.Close();
+            }
+            else
+            {
+                update_graph_parameter();
+                window_settings();
+                formula_settings();
+                view_picture_box1();
+                view_picture_box4();
+                view_picture_box2();
+                view_picture_box3();
+                view_picture_box5();
+                set_line_color();
+                initialize_load_graph_settings();
+                buttonStop.Enabled = false;
+                redisplay_graph();
+                save_bitmap();
+                save_graph_parameter_old();
+            }
+        }
+
+        #region 三角関数設定
+
+        /// <summary>
+        /// Fills the sine and cosine fields for view 1 from def_azimuth1 and def_zenith1. It must
+        /// run before any point of view 1 is projected. Views 2 to 4 repeat the same steps on their
+        /// own fields.
+        /// </summary>
+        private void calc_trigonometric_function1()
+        {
+            int azimuth1 = Module1.def_azimuth1;
+            // C# integer division truncates toward zero, so this remainder keeps the sign of the
+            // input. For -450 it gives -450 - (-1)*360 = -90, and the next line moves that to 270.
+            // The result always lies in 0..359.
+            int azimuth1_mod = azimuth1 - (int)(azimuth1 / 360) * 360;
+            if (azimuth1_mod < 0) { azimuth1_mod += 360; }
+
+            int zenith1 = Module1.def_zenith1;
+            int zenith1_mod = zenith1 - (int)(zenith1 / 360) * 360;
+            if (zenith1_mod < 0) { zenith1_mod += 360; }
+
+            // The quarter turns get exact 0 and ±1 values. Math.Cos of a converted 90 degrees
+            // returns a tiny non-zero value, which would tilt axis-aligned views slightly.
+            if (azimuth1_mod == 0)
+            {
+                SINT1 = 0;
+                COST1 = 1;
+            }
+            else if (azimuth1_mod == 90)
+            {
+                SINT1 = 1;
+                COST1 = 0;
+            }
+            else if (azimuth1_mod == 180)
+            {
+                SINT1 = 0;
+                COST1 = -1;
+            }
+            else if (azimuth1_mod == 270)
+            {
+                SINT1 = -1;
+                COST1 = 0;
+            }
+            else
+            {
+                // The constant is pi/180, converting whole degrees to radians. For example, 30
+                // degrees becomes 0.5236 rad.
+                double azimuth1_rad = azimuth1_mod * 0.017453292519943295;
+                SINT1 = Math.Sin(azimuth1_rad);
+                COST1 = Math.Cos(azimuth1_rad);
+            }
+            if (zenith1_mod == 0)
+            {
+                SINP1 = 0;
+                COSP1 = 1;
+            }
+            else if (zenith1_mod == 90)
+            {
+                SINP1 = 1;
+                COSP1 = 0;
+            }
+            else if (zenith1_mod == 180)
+            {
+                SINP1 = 0;
+                COSP1 = -1;
+            }
+            else if (zenith1_mod == 270)
+            {
+                SINP1 = -1;
+                COSP1 = 0;
+            }
+            else
+            {
+                double zenith1_rad = zenith1_mod * 0.017453292519943295;
+                SINP1 = Math.Sin(zenith1_rad);
+                COSP1 = Math.Cos(zenith1_rad);
+            }
+            // These products depend only on the view angles. Caching them here spares the
+            // per-point projection from multiplying them again for every sample.
+            double tmpY = COSP1;
+            COST_COSP1 = COST1 * tmpY;
+            SINT_COSP1 = SINT1 * tmpY;
+        }
+
+        private void calc_trigonometric_function2()
+        {
+            int azimuth2 = Module1.def_azimuth2;
+            int azimuth2_mod = azimuth2 - (int)(azimuth2 / 360) * 360;
+            if (azimuth2_mod < 0) { azimuth2_mod += 360; }
+
+            int zenith2 = Module1.def_zenith2;
+            int zenith2_mod = zenith2 - (int)(zenith2 / 360) * 360;
+            if (zenith2_mod < 0) { zenith2_mod += 360; }
+
+            if (azimuth2_mod == 0)
+            {
+                SINT2 = 0;
+                COST2 = 1;
+            }
+            else if (azimuth2_mod == 90)
+            {
+                SINT2 = 1;
+                COST2 = 0;
+            }
+            else if (azimuth2_mod == 180)
+            {
+                SINT2 = 0;
+                COST2 = -1;
+            }
+            else if (azimuth2_mod == 270)
+            {
+                SINT2 = -1;
+                COST2 = 0;
+            }
+            else
+            {
+                double azimuth2_rad = azimuth2_mod * 0.017453292519943295;
+                SINT2 = Math.Sin(azimuth2_rad);
+                COST2 = Math.Cos(azimuth2_rad);
+            }
+            if (zenith2_mod == 0)
+            {
+                SINP2 = 0;
+                COSP2 = 1;
+            }
+            else if (zenith2_mod == 90)
+            {
+                SINP2 = 1;
+                COSP2 = 0;
+            }
+            else if (zenith2_mod == 180)
+            {
+                SINP2 = 0;
+                COSP2 = -1;
+            }
+            else if (zenith2_mod == 270)
+            {
+                SINP2 = -1;
+                COSP2 = 0;
+            }
+            else
+            {
+                double zenith2_rad = zenith2_mod * 0.017453292519943295;
+                SINP2 = Math.Sin(zenith2_rad);
+                COSP2 = Math.Cos(zenith2_rad);
+            }
+            double tmpY = COSP2;
+            COST_COSP2 = COST2 * tmpY;
+            SINT_COSP2 = SINT2 * tmpY;
+        }
+
+        private void calc_trigonometric_function3()
+        {
+            int azimuth3 = Module1.def_azimuth3;
+            int azimuth3_mod = azimuth3 - (int)(azimuth3 / 360) * 360;
+            if (azimuth3_mod < 0) { azimuth3_mod += 360; }
+
+            int zenith3 = Module1.def_zenith3;
+            int zenith3_mod = zenith3 - (int)(zenith3 / 360) * 360;
+            if (zenith3_mod < 0) { zenith3_mod += 360; }
+
+            if (azimuth3_mod == 0)
+            {
+                SINT3 = 0;
+                COST3 = 1;
+            }
+            else if (azimuth3_mod == 90)
+            {
+                SINT3 = 1;
+                COST3 = 0;
+            }
+            else if (azimuth3_mod == 180)
+            {
+                SINT3 = 0;
+                COST3 = -1;
+            }
+            else if (azimuth3_mod == 270)
+            {
+                SINT3 = -1;
+                COST3 = 0;
+            }
+            else
+            {
+                double azimuth3_rad = azimuth3_mod * 0.017453292519943295;
+                SINT3 = Math.Sin(azimuth3_rad);
+                COST3 = Math.Cos(azimuth3_rad);
+            }
+            if (zenith3_mod == 0)
+            {
+                SINP3 = 0;
+                COSP3 = 1;
+            }
+            else if (zenith3_mod == 90)
+            {
+                SINP3 = 1;
+                COSP3 = 0;
+            }
+            else if (zenith3_mod == 180)
+            {
+                SINP3 = 0;
+                COSP3 = -1;
+            }
+            else if (zenith3_mod == 270)
+            {
+                SINP3 = -1;
+                COSP3 = 0;
+            }
+            else
+            {
+                double zenith3_rad = zenith3_mod * 0.017453292519943295;
+                SINP3 = Math.Sin(zenith3_rad);
+                COSP3 = Math.Cos(zenith3_rad);
+            }
+            double tmpY = COSP3;
+            COST_COSP3 = COST3 * tmpY;
+            SINT_COSP3 = SINT3 * tmpY;
+        }
+
+        private void calc_trigonometric_function4()
+        {
+            int azimuth4 = Module1.def_azimuth4;
+            int azimuth4_mod = azimuth4 - (int)(azimuth4 / 360) * 360;
+            if (azimuth4_mod < 0) { azimuth4_mod += 360; }
+
+            int zenith4 = Module1.def_zenith4;
+            int zenith4_mod = zenith4 - (int)(zenith4 / 360) * 360;
+            if (zenith4_mod < 0) { zenith4_mod += 360; }
+
+            if (azimuth4_mod == 0)
+            {
+                SINT4 = 0;
+                COST4 = 1;
+            }
+            else if (azimuth4_mod == 90)
+            {
+                SINT4 = 1;
+                COST4 = 0;
+            }
+            else if (azimuth4_mod == 180)
+            {
+                SINT4 = 0;
+                COST4 = -1;
+            }
+            else if (azimuth4_mod == 270)
+            {
+                SINT4 = -1;
+                COST4 = 0;
+            }
+            else
+            {
+                double azimuth4_rad = azimuth4_mod * 0.017453292519943295;
+                SINT4 = Math.Sin(azimuth4_rad);
+                COST4 = Math.Cos(azimuth4_rad);
+            }
+            if (zenith4_mod == 0)
+            {
+                SINP4 = 0;
+                COSP4 = 1;
+            }
+            else if (zenith4_mod == 90)
+            {
+                SINP4 = 1;
+                COSP4 = 0;
+            }
+            else if (zenith4_mod == 180)
+            {
+                SINP4 = 0;
+                COSP4 = -1;
+            }
+            else if (zenith4_mod == 270)
+            {
+                SINP4 = -1;
+                COSP4 = 0;
+            }
+            else
+            {
+                double zenith4_rad = zenith4_mod * 0.017453292519943295;
+                SINP4 = Math.Sin(zenith4_rad);
+                COSP4 = Math.Cos(zenith4_rad);
+            }
+            double tmpY = COSP4;
+            COST_COSP4 = COST4 * tmpY;
+            SINT_COSP4 = SINT4 * tmpY;
+        }
+
+        #endregion
+
+        #region 色設定
+
+        /// <summary>
+        /// Turns a height into a hue that cycles every 256 units. The callers scale z so that the
+        /// whole surface spans the cycle.
+        /// </summary>
+        private Color changeToColor(double z)
+        {
+            int color_data;
+
+            // This maps any z onto 0..255 and wraps every 256 units. For example, z = 300 gives
+            // 44. A negative z counts down from 255, so z = -10 gives 245.
+            if (z >= 0) { color_data = (int)z % 256; }
+            else { color_data = 255 - (int)(-z) % 256; }
+
+            int R, G, B;
+            // 42.667 is 256/6, which splits 0..255 into six bands of about 43 values. Each band
+            // ramps one channel up or down by 6 per step. For example, color_data 100 falls in
+            // band 2, where the first value is (100-86)*6 = 84.
+            switch ((int)(color_data / 42.667))
+            {
+                case 0:
+                    B = 0;
+                    G = color_data * 6;
+                    R = 255;
+                    break;
+                case 1:
+                    B = 0;
+                    G = 255;
+                    // 768-255 = 513. At color_data 43 this gives 255, and at 85 it gives 3, so
+                    // this channel falls across band 1.
+                    R = (768 - 255) - color_data * 6;
+                    break;
+                case 2:
+                    B = (color_data - 86) * 6;
+                    G = 255;
+                    R = 0;
+                    break;
+                case 3:
+                    B = 255;
+                    G = 1029 - color_data * 6;
+                    R = 0;
+                    break;
+                case 4:
+                    B = 255;
+                    G = 0;
+                    R = (color_data - 171) * 6;
+                    break;
+                case 5:
+                    B = 1539 - color_data * 6;
+                    G = 0;
+                    R = 255;
+                    break;
+                default:
+                    B = 0;
+                    G = 0;
+                    R = 0;
+                    break;
+            }
+            return (Color.FromArgb(B, G, R));
+        }
+
+        /// <summary>
+        /// Sets the particle color from a combo index. Any index outside 0 to 12 gives red.
+        /// </summary>
+        private void set_marker_color(int mk_color)
+        {
+            switch (mk_color)
+            {
+                case 0:
+                    particle_color = Color.Red;
+                    break;
+                case 1:
+                    particle_color = Color.Green;
+                    break;
+                case 2:
+                    particle_color = Color.Blue;
+                    break;
+                case 3:
+                    particle_color = Color.DarkRed;
+                    break;
+                case 4:
+                    particle_color = Color.Olive;
+                    break;
+                case 5:
+                    particle_color = Color.DarkBlue;
+                    break;
+                case 6:
+                    particle_color = Color.Orange;
+                    break;
+                case 7:
+                    particle_color = Color.Lime;
+                    break;
+                case 8:
+                    particle_color = Color.Cyan;
+                    break;
+                case 9:
+                    particle_color = Color.Yellow;
+                    break;
+                case 10:
+                    particle_color = Color.Gold;
+                    break;
+                case 11:
+                    particle_color = Color.White;
+                    break;
+                case 12:
+                    particle_color = Color.Black;
+                    break;
+                default:
+                    particle_color = Color.Red;
+                    break;
+            }
+        }
+
+        #endregion
+
+        #region グラフ表示用画像の表示
+
+        /// <summary>
+        /// Sizes the hidden composition box to fill the area right of textBoxFormulaOld and below
+        /// the formula. It always starts from a white canvas and replaces g5.
+        /// </summary>
+        private void view_picture_box5()
+        {
+            /* PictureBox5 の表示 */
+            pictureBox5.Top = textBoxFormula.Bottom;
+            pictureBox5.Left = textBoxFormulaOld.Right;
+            pictureBox5.Width = this.ClientSize.Width - textBoxFormulaOld.Right;
+            pictureBox5.Height = this.ClientSize.Height - textBoxFormula.Bottom;
+            int windows_width = pictureBox5.Width;
+            int windows_height = pictureBox5.Height;
+            pictureBox5.Image = new Bitmap(windows_width, windows_height);
+            g5 = Graphics.FromImage(pictureBox5.Image);
+            Brush whiteBrush = new SolidBrush(System.Drawing.Color.White);
+            g5.FillRectangle(whiteBrush, 0, 0, windows_width, windows_height);
+        }
+
+        #endregion
+
+        #region graph 1, 2, 3, 4 用描画関数
+
+        /// <summary>
+        /// Plots one surface sample into view 1 and updates that view's ymin1/ymax1 horizon arrays.
+        /// Those arrays must be reset before each full redraw, or old horizons would hide new
+        /// points.
+        /// </summary>
+        private void make_point1(double x, double y)
+        {
+            bool cancel_judgement = true;
+
+            Point point = get_next_point1(x, y);
+            // The point is still projected. Drawing is skipped once b_view_graph_stop is true, so
+            // a stop takes effect between points rather than between frames.
+            if (Module1.b_view_graph_stop != cancel_judgement)
+            {
+                // Screen x can be negative down to -Width, so the column index is offset by the
+                // picture width. The check keeps the index inside 0..XMAX1-1. Points outside that
+                // range are dropped silently.
+                if ((0 <= (pictureBox1.Width + point.X)) && ((pictureBox1.Width + point.X) < XMAX1))
+                {
+                    // This is a horizon test per column. A point is drawn as front surface only
+                    // when it is at or above every earlier point in that column, so drawing order
+                    // decides what stays hidden.
+                    if (point.Y <= ymin1[pictureBox1.Width + point.X])
+                    {
+                        ymin1[pictureBox1.Width + point.X] = point.Y;
+                        // The height is scaled so that 2*actual_size1 spans one 256-step color
+                        // cycle. With tmp_z1 = 50 and actual_size1 = 100, the value is 50*256/200
+                        // = 64.
+                        Brush px_brush = new SolidBrush(changeToColor(tmp_z1 * 256 / (actual_size1 * 2)));
+                        g1.FillRectangle(px_brush, point.X, point.Y, 1, 1);
+                    }
+                    // A point at or below every earlier point in the column belongs to the
+                    // underside and gets the back-side brush. One point can pass both tests when
+                    // it is the first in its column.
+                    if (point.Y >= ymax1[pictureBox1.Width + point.X])
+                    {
+                        ymax1[pictureBox1.Width + point.X] = point.Y;
+                        g1.FillRectangle(gradation_back_side_brush, point.X, point.Y, 1, 1);
+                    }
+                }
+            }
+        }
+
+        private void make_point2(double x, double y)
+        {
+            bool cancel_judgement = true;
+
+            Point point = get_next_point2(x, y);
+            if (Module1.b_view_graph_stop != cancel_judgement)
+            {
+                if ((0 <= (pictureBox2.Width + point.X)) && ((pictureBox2.Width + point.X) < XMAX2))
+                {
+                    if (point.Y <= ymin2[pictureBox2.Width + point.X])
+                    {
+                        ymin2[pictureBox2.Width + point.X] = point.Y;
+                        Brush px_brush = new SolidBrush(changeToColor(tmp_z2 * 256 / (actual_size2 * 2)));
+                        g2.FillRectangle(px_brush, point.X, point.Y, 1, 1);
+                    }
+                    if (point.Y >= ymax2[pictureBox2.Width + point.X])
+                    {
+                        ymax2[pictureBox2.Width + point.X] = point.Y;
+                        g2.FillRectangle(gradation_back_side_brush, point.X, point.Y, 1, 1);
+                    }
+                }
+            }
+        }
+
+        private void make_point3(double x, double y)
+        {
+            bool cancel_judgement = true;
+
+            Point point = get_next_point3(x, y);
+            if (Module1.b_view_graph_stop != cancel_judgement)
+            {
+                if ((0 <= (pictureBox3.Width + point.X)) && ((pictureBox3.Width + point.X) < XMAX3))
+                {
+                    if (point.Y <= ymin3[pictureBox3.Width + point.X])
+                    {
+                        ymin3[pictureBox3.Width + point.X] = point.Y;
+                        Brush px_brush = new SolidBrush(changeToColor(tmp_z3 * 256 / (actual_size3 * 2)));
+                        g3.FillRectangle(px_brush, point.X, point.Y, 1, 1);
+                    }
+                    if (point.Y >= ymax3[pictureBox3.Width + point.X])
+                    {
+                        ymax3[pictureBox3.Width + point.X] = point.Y;
+                        g3.FillRectangle(gradation_back_side_brush, point.X, point.Y, 1, 1);
+                    }
+                }
+            }
+        }
+
+        private void make_point4(double x, double y)
+        {
+            bool cancel_judgement = true;
+
+            Point point = get_next_point4(x, y);
+            if (Module1.b_view_graph_stop != cancel_judgement)
+            {
+                if ((0 <= (pictureBox4.Width + point.X)) && ((pictureBox4.Width + point.X) < XMAX4))
+                {
+                    if (point.Y <= ymin4[pictureBox4.Width + point.X])
+                    {
+                        ymin4[pictureBox4.Width + point.X] = point.Y;
+                        Brush px_brush = new SolidBrush(changeToColor(tmp_z4 * 256 / (actual_size4 * 2)));
+                        g4.FillRectangle(px_brush, point.X, point.Y, 1, 1);
+                    }
+                    if (point.Y >= ymax4[pictureBox4.Width + point.X])
+                    {
+                        ymax4[pictureBox4.Width + point.X] = point.Y;
+                        g4.FillRectangle(gradation_back_side_brush, point.X, point.Y, 1, 1);
+                    }
+                }
+            }
+        }
+
+        #endregion
+
+        #region graph 1, 2, 3, 4 ワイヤーフレーム表示
+
+        // XY面
+        private unsafe void draw_line_x_wire_frame1(int xp, int yp, Point point, Point* point_old)
+        {
+            if ((0 <= (pictureBox1.Width + point.X)) && ((pictureBox1.Width + point.X) < XMAX1))
+            {
+                if (point.Y <= ymin1[pictureBox1.Width + point.X])
+                {
+                    ymin1[pictureBox1.Width + point.X] = point.Y;
+                    // A wire is drawn only where xp is within def_wire_frame_roughness of a
+                    // multiple of actual_size1/10. With actual_size1 = 100 and roughness 1, that
+                    // means xp = 0, 10, 20 and so on. actual_size1 must be at least 10, or the
+                    // modulus divides by zero.
+                    if (Math.Abs(xp % ((int)(actual_size1 / 10))) < Module1.def_wire_frame_roughness)
+                    {
+                        // Every second wire (multiples of actual_size1/5) uses the first front
+                        // pen. With size 100, xp = 0, 20, 40 use pen_front_side1 and 10, 30 use
+                        // pen_front_side2.
+                        if (Math.Abs(xp % ((int)(actual_size1 / 5))) < Module1.def_wire_frame_roughness)
+                        {
+                            g1.DrawLine(pen_front_side1, *point_old, point);
+                        }
+                        else
+                        {
+                            g1.DrawLine(pen_front_side2, *point_old, point);
+                        }
+                    }
+                }
+                // Underside segments follow the same spacing rule but use the back-side pens.
+                if (point.Y >= ymax1[pictureBox1.Width + point.X])
+                {
+                    ymax1[pictureBox1.Width + point.X] = point.Y;
+                    if (Math.Abs(xp % ((int)(actual_size1 / 10))) < Module1.def_wire_frame_roughness)
+                    {
+                        if (Math.Abs(xp % ((int)(actual_size1 / 5))) < Module1.def_wire_frame_roughness)
+                        {
+                            g1.DrawLine(pen_back_side1, *point_old, point);
+                        }
+                        else
+                        {
+                            g1.DrawLine(pen_back_side2, *point_old, point);
+                        }
+                    }
+                }
+            }
+            *point_old = point;
+        }
+
+        private unsafe void draw_line_x_wire_frame2(int xp, int yp, Point point, Point* point_old)
+        {
+            if ((0 <= (pictureBox2.Width + point.X)) && ((pictureBox2.Width + point.X) < XMAX2))
+            {
+                if (point.Y <= ymin2[pictureBox2.Width + point.X])
+                {
+                    ymin2[pictureBox2.Width + point.X] = point.Y;
+                    if (Math.Abs(xp % ((int)(actual_size2 / 10))) < Module1.def_wire_frame_roughness)
+                    {
+                        if (Math.Abs(xp % ((int)(actual_size2 / 5))) < Module1.def_wire_frame_roughness)
+                        {
+                            g2.DrawLine(pen_front_side1, *point_old, point);
+                        }
+                        else
+                        {
+                            g2.DrawLine(pen_front_side2, *point_old, point);
+                        }
+                    }
+                }
+                if (point.Y >= ymax2[pictureBox2.Width + point.X])
+                {
+                    ymax2[pictureBox2.Width + point.X] = point.Y;
+                    if (Math.Abs(xp % ((int)(actual_size2 / 10))) < Module1.def_wire_frame_roughness)
+                    {
+                        if (Math.Abs(xp % ((int)(actual_size2 / 5))) < Module1.def_wire_frame_roughness)
+                        {
+                            g2.DrawLine(pen_back_side1, *point_old, point);
+                        }
+                        else
+                        {
+                            g2.DrawLine(pen_back_side2, *point_old, point);
+                        }
+                    }
+                }
+            }
+            *point_old = point;
+        }
+
+        private unsafe void draw_line_x_wire_frame3(int xp, int yp, Point point, Point* point_old)
+        {
+            if ((0 <= (pictureBox3.Width + point.X)) && ((pictureBox3.Width + point.X) < XMAX3))
+            {
+                if (point.Y <= ymin3[pictureBox3.Width + point.X])
+                {
+                    ymin3[pictureBox3.Width + point.X] = point.Y;
+                    if (Math.Abs(xp % ((int)(actual_size3 / 10))) < Module1.def_wire_frame_roughness)
+                    {
+                        if (Math.Abs(xp % ((int)(actual_size3 / 5))) < Module1.def_wire_frame_roughness)
+                        {
+                            g3.DrawLine(pen_front_side1, *point_old, point);
+                        }
+                        else
+                        {
+                            g3.DrawLine(pen_front_side2, *point_old, point);
+                        }
+                    }
+                }
+                if (point.Y >= ymax3[pictureBox3.Width + point.X])
+                {
+                    ymax3[pictureBox3.Width + point.X] = point.Y;
+                    if (Math.Abs(xp % ((int)(actual_size3 / 10))) < Module1.def_wire_frame_roughness)
+                    {
+                        if (Math.Abs(xp % ((int)(actual_size3 / 5))) < Module1.def_wire_frame_roughness)
+                        {
+                            g3.DrawLine(pen_back_side1, *point_old, point);
+                        }
+                        else
+                        {
+                            g3.DrawLine(pen_back_side2, *point_old, point);
+                        }
+                    }
+                }
+            }
+            *point_old = point;
+        }
+
+        private unsafe void draw_line_x_wire_frame4(int xp, int yp, Point point, Point* point_old)
+        {
+            if ((0 <= (pictureBox4.Width + point.X)) && ((pictureBox4.Width + point.X) < XMAX4))
+            {
+                if (point.Y <= ymin4[pictureBox4.Width + point.X])
+                {
+                    ymin4[pictureBox4.Width + point.X] = point.Y;
+                    if (Math.Abs(xp % ((int)(actual_size4 / 10))) < Module1.def_wire_frame_roughness)
+                    {
+                        if (Math.Abs(xp % ((int)(actual_size4 / 5))) < Module1.def_wire_frame_roughness)
+                        {
+                            g4.DrawLine(pen_front_side1, *point_old, point);
+                        }
+                        else
+                        {
+                            g4.DrawLine(pen_front_side2, *point_old, point);
+                        }
+                    }
+                }
+                if (point.Y >= ymax4[pictureBox4.Width + point.X])
+                {
+                    ymax4[pictureBox4.Width + point.X] = point.Y;
+                    if (Math.Abs(xp % ((int)(actual_size4 / 10))) < Module1.def_wire_frame_roughness)
+                    {
+                        if (Math.Abs(xp % ((int)(actual_size4 / 5))) < Module1.def_wire_frame_roughness)
+                        {
+                            g4.DrawLine(pen_back_side1, *point_old, point);
+                        }
+                        else
+                        {
+                            g4.DrawLine(pen_back_side2, *point_old, point);
+                        }
+                    }
+                }
+            }
+            *point_old = point;
+        }
+
+        // YZ面
+        private unsafe void draw_line_y_wire_frame1(int xp, int yp, Point point, Point* point_old)
+        {
+            if ((0 <= (pictureBox1.Width + point.X)) && ((pictureBox1.Width + point.X) < XMAX1))
+            {
+                if (point.Y <= ymin1[pictureBox1.Width + point.X])
+                {
+                    ymin1[pictureBox1.Width + point.X] = point.Y;
+                    if (Math.Abs(yp % ((int)(actual_size1 / 10))) < Module1.def_wire_frame_roughness)
+                    {
+                        if (Math.Abs(yp % ((int)(actual_size1 / 5))) < Module1.def_wire_frame_roughness)
+                        {
+                            g1.DrawLine(pen_front_side1, *point_old, point);
+                        }
+                        else
+                        {
+                            g1.DrawLine(pen_front_side2, *point_old, point);
+                        }
+                    }
+                }
+                if (point.Y >= ymax1[pictureBox1.Width + point.X])
+                {
+                    ymax1[pictureBox1.Width + point.X] = point.Y;
+                    if (Math.Abs(yp % ((int)(actual_size1 / 10))) < Module1.def_wire_frame_roughness)
+                    {
+                        if (Math.Abs(yp % ((int)(actual_size1 / 5))) < Module1.def_wire_frame_roughness)
+                        {
+                            g1.DrawLine(pen_back_side1, *point_old, point);
+                        }
+                        else
+                        {
+                            g1.DrawLine(pen_back_side2, *point_old, point);
+                        }
+                    }
+                }
+            }
+            *point_old = point;
+        }
+
+        private unsafe void draw_line_y_wire_frame2(int xp, int yp, Point point, Point* point_old)
+        {
+            if ((0 <= (pictureBox2.Width + point.X)) && ((pictureBox2.Width + point.X) < XMAX2))
+            {
+                if (point.Y <= ymin2[pictureBox2.Width + point.X])
+                {
+                    ymin2[pictureBox2.Width + point.X] = point.Y;
+                    if (Math.Abs(yp % ((int)(actual_size2 / 10))) < Module1.def_wire_frame_roughness)
+                    {
+                        if (Math.Abs(yp % ((int)(actual_size2 / 5))) < Module1.def_wire_frame_roughness)
+                        {
+                            g2.DrawLine(pen_front_side1, *point_old, point);
+                        }
+                        else
+                        {
+                            g2.DrawLine(pen_front_side2, *point_old, point);
+                        }
+                    }
+                }
+                if (point.Y >= ymax2[pictureBox2.Width + point.X])
+                {
+                    ymax2[pictureBox2.Width + point.X] = point.Y;
+                    if (Math.Abs(yp % ((int)(actual_size2 / 10))) < Module1.def_wire_frame_roughness)
+                    {
+                        if (Math.Abs(yp % ((int)(actual_size2 / 5))) < Module1.def_wire_frame_roughness)
+                        {
+                            g2.DrawLine(pen_back_side1, *point_old, point);
+                        }
+                        else
+                        {
+                            g2.DrawLine(pen_back_side2, *point_old, point);
+                        }
+                    }
+                }
+            }
+            *point_old = point;
+        }
+
+        private unsafe void draw_line_y_wire_frame3(int xp, int yp, Point point, Point* point_old)
+        {
+            if ((0 <= (pictureBox3.Width + point.X)) && ((pictureBox3.Width + point.X) < XMAX3))
+            {
+                if (point.Y <= ymin3[pictureBox3.Width + point.X])
+                {
+                    ymin3[pictureBox3.Width + point.X] = point.Y;
+                    if (Math.Abs(yp % ((int)(actual_size3 / 10))) < Module1.def_wire_frame_roughness)
+                    {
+                        if (Math.Abs(yp % ((int)(actual_size3 / 5))) < Module1.def_wire_frame_roughness)
+                        {
+                            g3.DrawLine(pen_front_side1, *point_old, point);
+                        }
+                        else
+                        {
+                            g3.DrawLine(pen_front_side2, *point_old, point);
+                        }
+                    }
+                }
+                if (point.Y >= ymax3[pictureBox3.Width + point.X])
+                {
+                    ymax3[pictureBox3.Width + point.X] = point.Y;
+                    if (Math.Abs(yp % ((int)(actual_size3 / 10))) < Module1.def_wire_frame_roughness)
+                    {
+                        if (Math.Abs(yp % ((int)(actual_size3 / 5))) < Module1.def_wire_frame_roughness)
+                        {
+                            g3.DrawLine(pen_back_side1, *point_old, point);
+                        }
+                        else
+                        {
+                            g3.DrawLine(pen_back_side2, *point_old, point);
+                        }
+                    }
+                }
+            }
+            *point_old = point;
+        }
+
+        private unsafe void draw_line_y_wire_frame4(int xp, int yp, Point point, Point* point_old)
+        {
+            if ((0 <= (pictureBox4.Width + point.X)) && ((pictureBox4.Width + point.X) < XMAX4))
+            {
+                if (point.Y <= ymin4[pictureBox4.Width + point.X])
+                {
+                    ymin4[pictureBox4.Width + point.X] = point.Y;
+                    if (Math.Abs(yp % ((int)(actual_size4 / 10))) < Module1.def_wire_frame_roughness)
+                    {
+                        if (Math.Abs(yp % ((int)(actual_size4 / 5))) < Module1.def_wire_frame_roughness)
+                        {
+                            g4.DrawLine(pen_front_side1, *point_old, point);
+                        }
+                        else
+                        {
+                            g4.DrawLine(pen_front_side2, *point_old, point);
+                        }
+                    }
+                }
+                if (point.Y >= ymax4[pictureBox4.Width + point.X])
+                {
+                    ymax4[pictureBox4.Width + point.X] = point.Y;
+                    if (Math.Abs(yp % ((int)(actual_size4 / 10))) < Module1.def_wire_frame_roughness)
+                    {
+                        if (Math.Abs(yp % ((int)(actual_size4 / 5))) < Module1.def_wire_frame_roughness)
+                        {
+                            g4.DrawLine(pen_back_side1, *point_old, point);
+                        }
+                        else
+                        {
+                            g4.DrawLine(pen_back_side2, *point_old, point);
+                        }
+                    }
+                }
+            }
+            *point_old = point;
+        }
+
+        #endregion
+
+        #region 入力データが正常かどうか調べる
+
+        /// <summary>
+        /// Validates every input box in a fixed order and stops at the first problem with one
+        /// message. The parsed values are discarded; this only gates the later load. Each maximum
+        /// must be strictly greater than its minimum, so equal bounds are rejected.
+        /// </summary>
+        private bool check_input_is_normal()
+        {
+            double Xmax, Xmin, Ymax, Ymin, Zmax, Zmin;
+            int Azimuth1, Azimuth2, Azimuth3, Azimuth4;
+            int Zenith1, Zenith2, Zenith3, Zenith4;
+            int Xo_1, Xo_2, Xo_3, Xo_4;
+            int Yo_1, Yo_2, Yo_3, Yo_4;
+            int Interval;
+
+            if (String.IsNullOrEmpty(textBoxFormula.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Formula is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxXmax.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Xmax is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            // TryParse is still needed despite the key filters, because pasting and characters
+            // such as a lone '-' or 'e' get past them.
+            if (!Double.TryParse(this.textBoxXmax.Text, out Xmax))
+            {
+                System.Windows.Forms.MessageBox.Show("Xmax is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxXmin.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Xmin is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!Double.TryParse(this.textBoxXmin.Text, out Xmin))
+            {
+                System.Windows.Forms.MessageBox.Show("Xmin is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (Xmax <= Xmin)
+            {
+                System.Windows.Forms.MessageBox.Show("Xmax <= Xmin",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxYmax.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Ymax is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!Double.TryParse(this.textBoxYmax.Text, out Ymax))
+            {
+                System.Windows.Forms.MessageBox.Show("Ymax is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxYmin.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Ymin is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!Double.TryParse(this.textBoxYmin.Text, out Ymin))
+            {
+                System.Windows.Forms.MessageBox.Show("Ymin is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (Ymax <= Ymin)
+            {
+                System.Windows.Forms.MessageBox.Show("Ymax <= Ymin",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxZmax.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Zmax is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!Double.TryParse(this.textBoxZmax.Text, out Zmax))
+            {
+                System.Windows.Forms.MessageBox.Show("Zmax is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxZmin.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Zmin is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!Double.TryParse(this.textBoxZmin.Text, out Zmin))
+            {
+                System.Windows.Forms.MessageBox.Show("Zmin is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (Zmax <= Zmin)
+            {
+                System.Windows.Forms.MessageBox.Show("Zmax <= Zmin",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxAzimuth1.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Azimuth1 is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            // Angles and offsets must be whole numbers. Any int is accepted here, and angles are
+            // wrapped to 0..359 later.
+            if (!int.TryParse(this.textBoxAzimuth1.Text, out Azimuth1))
+            {
+                System.Windows.Forms.MessageBox.Show("Azimuth1 is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxAzimuth2.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Azimuth2 is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!int.TryParse(this.textBoxAzimuth2.Text, out Azimuth2))
+            {
+                System.Windows.Forms.MessageBox.Show("Azimuth2 is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxAzimuth3.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Azimuth3 is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!int.TryParse(this.textBoxAzimuth3.Text, out Azimuth3))
+            {
+                System.Windows.Forms.MessageBox.Show("Azimuth3 is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxAzimuth4.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Azimuth4 is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!int.TryParse(this.textBoxAzimuth4.Text, out Azimuth4))
+            {
+                System.Windows.Forms.MessageBox.Show("Azimuth4 is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxZenith1.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Zenith1 is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!int.TryParse(this.textBoxZenith1.Text, out Zenith1))
+            {
+                System.Windows.Forms.MessageBox.Show("Zenith1 is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxZenith2.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Zenith2 is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!int.TryParse(this.textBoxZenith2.Text, out Zenith2))
+            {
+                System.Windows.Forms.MessageBox.Show("Zenith2 is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxZenith3.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Zenith3 is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!int.TryParse(this.textBoxZenith3.Text, out Zenith3))
+            {
+                System.Windows.Forms.MessageBox.Show("Zenith3 is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxZenith4.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Zenith4 is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!int.TryParse(this.textBoxZenith4.Text, out Zenith4))
+            {
+                System.Windows.Forms.MessageBox.Show("Zenith4 is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxX0_1.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("X0_1 is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!int.TryParse(this.textBoxX0_1.Text, out Xo_1))
+            {
+                System.Windows.Forms.MessageBox.Show("X0_1 is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxX0_2.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("X0_2 is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!int.TryParse(this.textBoxX0_2.Text, out Xo_2))
+            {
+                System.Windows.Forms.MessageBox.Show("X0_2 is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxX0_3.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("X0_3 is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!int.TryParse(this.textBoxX0_3.Text, out Xo_3))
+            {
+                System.Windows.Forms.MessageBox.Show("X0_3 is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxX0_4.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("X0_4 is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!int.TryParse(this.textBoxX0_4.Text, out Xo_4))
+            {
+                System.Windows.Forms.MessageBox.Show("X0_4 is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxY0_1.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Y0_1 is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!int.TryParse(this.textBoxY0_1.Text, out Yo_1))
+            {
+                System.Windows.Forms.MessageBox.Show("Y0_1 is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxY0_2.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Y0_2 is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!int.TryParse(this.textBoxY0_2.Text, out Yo_2))
+            {
+                System.Windows.Forms.MessageBox.Show("Y0_2 is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxY0_3.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Y0_3 is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!int.TryParse(this.textBoxY0_3.Text, out Yo_3))
+            {
+                System.Windows.Forms.MessageBox.Show("Y0_3 is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxY0_4.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Y0_4 is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!int.TryParse(this.textBoxY0_4.Text, out Yo_4))
+            {
+                System.Windows.Forms.MessageBox.Show("Y0_4 is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (String.IsNullOrEmpty(textBoxInterval.Text))
+            {
+                System.Windows.Forms.MessageBox.Show("Interval is empty.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (!int.TryParse(this.textBoxInterval.Text, out Interval))
+            {
+                System.Windows.Forms.MessageBox.Show("Interval is abnormal.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+
+            return true;
+        }
+
+        #endregion
+
+        #region 旧パラメータとの比較
+
+        /// <summary>
+        /// Caches the rendered surfaces so that later frames can start from a clean copy. Only
+        /// views whose parameters changed and that are shown are copied. The others keep their
+        /// earlier bitmap, which may be null if a view was never shown.
+        /// </summary>
+        private void save_bitmap()
+        {
+            bool view_graph_ver = true;
+
+            if (b_graph_parameter_changed1 == view_graph_ver)
+            {
+                if (Module1.def_b_disp_graph1 == view_graph_ver)
+                {
+                    bmp1 = new Bitmap(pictureBox1.Image);
+                }
+            }
+            if (b_graph_parameter_changed2 == view_graph_ver)
+            {
+                if (Module1.def_b_disp_graph2 == view_graph_ver)
+                {
+                    bmp2 = new System.Drawing.Bitmap(pictureBox2.Image);
+                }
+            }
+            if (b_graph_parameter_changed3 == view_graph_ver)
+            {
+                if (Module1.def_b_disp_graph3 == view_graph_ver)
+                {
+                    bmp3 = new Bitmap(pictureBox3.Image);
+                }
+            }
+            if (b_graph_parameter_changed4 == view_graph_ver)
+            {
+                if (Module1.def_b_disp_graph4 == view_graph_ver)
+                {
+                    bmp4 = new Bitmap(pictureBox4.Image);
+                }
+            }
+        }
+
+        #endregion
+
+        #region グラフ表示
+        
+        /// <summary>
+        /// A full surface redraw happens only when some view's parameters differ from the saved
+        /// baseline. Otherwise the cached bitmaps are reused, which keeps stepping through frames
+        /// cheap.
+        /// </summary>
+        private void view_graph()
+        {
+            bool view_graph_ver = true;
+
+            /* 入力データが正常かどうか調べる */
+            if (check_input_is_normal())
+            {
+                /* 入力したパラメータを取り込む */
+                load_graph_parameter();
+
+                /* グラフパラメータが変化したか調べる */
+                check_graph_parameter_changed();
+
+                if ((b_graph_parameter_changed1 == view_graph_ver) || (b_graph_parameter_changed2 == view_graph_ver) || (b_graph_parameter_changed3 == view_graph_ver) || (b_graph_parameter_changed4 == view_graph_ver))
+                {
+                    /* 静止画を表示する */
+                    redisplay_graph();
+                    // This must follow redisplay_graph so that the cache holds the new surface. It
+                    // must also come before view_graph_image, which copies from the cache.
+                    save_bitmap();
+                    // Updating the baseline last means that a redraw failing part way still counts
+                    // as changed the next time.
+                    save_graph_parameter_old();
+                }
+
+                /* グラフを表示する */
+                view_graph_image();
+            }
+        }
+
+        /// <summary>
+        /// Composes the shown views into pictureBox5 for saving. View 1 sits top-left, view 2 to
+        /// its right, view 3 under view 2 (or to the right of view 1 when view 2 is hidden), and
+        /// view 4 under view 1. If view 1 is hidden, view 4 takes its place.
+        /// </summary>
+        private void make_graph_image()
+        {
+            bool view_graph_ver = true;
+
+            // These locals shadow the cache fields of the same name. The copies come from the
+            // picture boxes, so any particles drawn on them are included.
+            Bitmap bmp1 = null;
+            Bitmap bmp2 = null;
+            Bitmap bmp3 = null;
+            Bitmap bmp4 = null;
+
+            if (Module1.def_b_disp_graph1 == view_graph_ver)
+            {
+                bmp1 = new Bitmap(pictureBox1.Image);
+            }
+            if (Module1.def_b_disp_graph2 == view_graph_ver)
+            {
+                bmp2 = new Bitmap(pictureBox2.Image);
+            }
+            if (Module1.def_b_disp_graph3 == view_graph_ver)
+            {
+                bmp3 = new Bitmap(pictureBox3.Image);
+            }
+            if (Module1.def_b_disp_graph4 == view_graph_ver)
+            {
+                bmp4 = new Bitmap(pictureBox4.Image);
+            }
+
+            // Recreating pictureBox5 clears it to white, so views that are not shown leave blank
+            // areas instead of the previous frame.
+            view_picture_box5();
+            Graphics g = Graphics.FromImage(pictureBox5.Image);
+            g5 = g;
+
+            if (Module1.def_b_disp_graph1 == view_graph_ver)
+            {
+                g.DrawImage(bmp1, 0, 0);
+                if (Module1.def_b_disp_graph2 == view_graph_ver)
+                {
+                    // The offsets come from the neighbouring bitmap's size, so views of different
+                    // sizes still butt up against each other.
+                    g5.DrawImage(bmp2, bmp1.Width, 0);
+                    if (Module1.def_b_disp_graph3 == view_graph_ver)
+                    {
+                        g5.DrawImage(bmp3, bmp1.Width, bmp2.Height);
+                    }
+                }
+                else
+                {
+                    if (Module1.def_b_disp_graph3 == view_graph_ver)
+                    {
+                        g5.DrawImage(bmp3, bmp1.Width, 0);
+                    }
+                }
+                if (Module1.def_b_disp_graph4 == view_graph_ver)
+                {
+                    g5.DrawImage(bmp4, 0, bmp1.Height);
+                }
+            }
+            else
+            {
+                if (Module1.def_b_disp_graph4 == view_graph_ver)
+                {
+                    g.DrawImage(bmp4, 0, 0);
+                    if (Module1.def_b_disp_graph2 == view_graph_ver)
+                    {
+                        g5.DrawImage(bmp2, bmp4.Width, 0);
+                        if (Module1.def_b_disp_graph3 == view_graph_ver)
+                        {
+                            g5.DrawImage(bmp3, bmp4.Width, bmp2.Height);
+                        }
+                    }
+                    else
+                    {
+                        if (Module1.def_b_disp_graph3 == view_graph_ver)
+                        {
+                            g5.DrawImage(bmp3, bmp4.Width, 0);
+                        }
+                    }
+                }
+                else
+                {
+                    if (Module1.def_b_disp_graph2 == view_graph_ver)
+                    {
+                        g.DrawImage(bmp2, 0, 0);
+                        if (Module1.def_b_disp_graph3 == view_graph_ver)
+                        {
+                            g5.DrawImage(bmp3, 0, bmp2.Height);
+                        }
+                    }
+                    else
+                    {
+                        if (Module1.def_b_disp_graph3 == view_graph_ver)
+                        {
+                            g.DrawImage(bmp3, 0, 0);
+                        }
+                    }
+                }
+            }
+            bmp5 = new Bitmap(pictureBox5.Image);
+        }
+
+        private void save_graph_image(int i)
+        {
+            string s;
+            make_graph_image();
+            // The number is padded to five digits; frame 7 becomes Graph00007.png. The path is
+            // relative, so files land in the current working directory and an existing file of the
+            // same name is overwritten.
+            s = "Graph" + (i).ToString("D5") + ".png";
+            bmp5.Save(s, System.Drawing.Imaging.ImageFormat.Png);
+        }
+        #endregion
+
+        #region グラフをビジュアライズ
+
+        /// <summary>
+        /// Inverts each channel. For example, (255,128,0) becomes (0,127,255). Alpha is not carried
+        /// over, so the result is opaque.
+        /// </summary>
+        private Color GetComplementaryColor(Color color)
+        {
+            int r, g, b;
+            r = 255 - color.R;
+            g = 255 - color.G;
+            b = 255 - color.B;
+            return Color.FromArgb(r, g, b);
+        }
+
+        /// <summary>
+        /// Each picture box gets a fresh copy of its cached bitmap. Particles drawn afterwards
+        /// through g1..g4 therefore never reach the cache, and the next frame starts clean.
+        /// </summary>
+        private void view_graph_image()
+        {
+            bool view_graph_ver = true;
+
+            if (Module1.def_b_disp_graph1 == view_graph_ver)
+            {
+                pictureBox1.Image = new System.Drawing.Bitmap(bmp1);
+                g1 = Graphics.FromImage(pictureBox1.Image);
+            }
+            if (Module1.def_b_disp_graph2 == view_graph_ver)
+            {
+                pictureBox2.Image = new System.Drawing.Bitmap(bmp2);
+                g2 = Graphics.FromImage(pictureBox2.Image);
+            }
+            if (Module1.def_b_disp_graph3 == view_graph_ver)
+            {
+                pictureBox3.Image = new System.Drawing.Bitmap(bmp3);
+                g3 = Graphics.FromImage(pictureBox3.Image);
+            }
+            if (Module1.def_b_disp_graph4 == view_graph_ver)
+            {
+                pictureBox4.Image = new System.Drawing.Bitmap(bmp4);
+                g4 = Graphics.FromImage(pictureBox4.Image);
+            }
+        }
+
+        #endregion
+
+        #region グラフ設定
+
+        /// <summary>
+        /// Both the iteration count and the swarm size from the loaded text data must be at least 1
+        /// before the graph settings are taken over. Otherwise a message is shown and nothing
+        /// changes.
+        /// </summary>
+        private void load_graph_settings()
+        {
+            if (Module1.read_iteration < 1)
+            {
+                MessageBox.Show("Iteration is not set.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return;
+            }
+            if (Module1.read_num_swarm < 1)
+            {
+                MessageBox.Show("SwarmSize is not set.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return;
+            }
+            load_graph_parameters();
+        }
+
+        #endregion
+
+        #region データ入力枠の無効化と有効化
+
+        /// <summary>
+        /// Locks every input while a frame is being drawn, so that parameters cannot change
+        /// mid-render. The fixed border stops resizing, because the picture boxes are sized from
+        /// the client area.
+        /// </summary>
+        private void control_enabled_false()
+        {
+            textBoxFormula.Enabled = false;
+            buttonViewGraph.Enabled = false;
+            buttonSaveImage.Enabled = false;
+            buttonSaveParameters.Enabled = false;
+            buttonLoadParameters.Enabled = false;
+            buttonStart.Enabled = false;
+            buttonReset.Enabled = false;
+            buttonStep.Enabled = false;
+            buttonBack.Enabled = false;
+            buttonLoadData.Enabled = false;
+            buttonStartAndSaveImage.Enabled = false;
+
+            textBoxXmax.Enabled = false;
+            textBoxXmin.Enabled = false;
+            textBoxYmax.Enabled = false;
+            textBoxYmin.Enabled = false;
+            textBoxZmax.Enabled = false;
+            textBoxZmin.Enabled = false;
+
+            checkBoxViewGraph1.Enabled = false;
+            checkBoxViewGraph2.Enabled = false;
+            checkBoxViewGraph3.Enabled = false;
+            checkBoxViewGraph4.Enabled = false;
+
+            checkBoxViewX_Axis1.Enabled = false;
+            checkBoxViewX_Axis2.Enabled = false;
+            checkBoxViewX_Axis3.Enabled = false;
+            checkBoxViewX_Axis4.Enabled = false;
+            checkBoxViewY_Axis1.Enabled = false;
+            checkBoxViewY_Axis2.Enabled = false;
+            checkBoxViewY_Axis3.Enabled = false;
+            checkBoxViewY_Axis4.Enabled = false;
+            checkBoxViewZ_Axis1.Enabled = false;
+            checkBoxViewZ_Axis2.Enabled = false;
+            checkBoxViewZ_Axis3.Enabled = false;
+            checkBoxViewZ_Axis4.Enabled = false;
+
+            checkBoxViewWireFrame1.Enabled = false;
+            checkBoxViewWireFrame2.Enabled = false;
+            checkBoxViewWireFrame3.Enabled = false;
+            checkBoxViewWireFrame4.Enabled = false;
+
+            checkBoxViewGradation1.Enabled = false;
+            checkBoxViewGradation2.Enabled = false;
+            checkBoxViewGradation3.Enabled = false;
+            checkBoxViewGradation4.Enabled = false;
+
+            textBoxAzimuth1.Enabled = false;
+            textBoxAzimuth2.Enabled = false;
+            textBoxAzimuth3.Enabled = false;
+            textBoxAzimuth4.Enabled = false;
+            textBoxZenith1.Enabled = false;
+            textBoxZenith2.Enabled = false;
+            textBoxZenith3.Enabled = false;
+            textBoxZenith4.Enabled = false;
+
+            textBoxX0_1.Enabled = false;
+            textBoxX0_2.Enabled = false;
+            textBoxX0_3.Enabled = false;
+            textBoxX0_4.Enabled = false;
+            textBoxY0_1.Enabled = false;
+            textBoxY0_2.Enabled = false;
+            textBoxY0_3.Enabled = false;
+            textBoxY0_4.Enabled = false;
+
+            numericUpDownSize1.Enabled = false;
+            numericUpDownSize2.Enabled = false;
+            numericUpDownSize3.Enabled = false;
+            numericUpDownSize4.Enabled = false;
+            numericUpDownWireFrameRoughness.Enabled = false;
+            numericUpDownGradationRoughness.Enabled = false;
+            textBoxInterval.Enabled = false;
+            numericUpDownMarkerSize.Enabled = false;
+            comboBoxMarkerColor.Enabled = false;
+
+            checkBoxDispTextData.Enabled = false;
+            checkBoxUseDllFunction.Enabled = false;
+            checkBoxLoadDllFunctionConditionsAutomatically.Enabled = false;
+            this.FormBorderStyle = FormBorderStyle.FixedSingle;
+        }
+
+        /// <summary>
+        /// Re-enables the inputs locked by control_enabled_false. The auto-load checkbox is enabled
+        /// only when the DLL function is in use, matching checkBoxUseDllFunction_CheckedChanged.
+        /// </summary>
+        private void control_enabled_true()
+        {
+            bool view_graph_ver = true;
+
+            textBoxFormula.Enabled = true;
+            buttonViewGraph.Enabled = true;
+            buttonSaveImage.Enabled = true;
+            buttonSaveParameters.Enabled = true;
+            buttonLoadParameters.Enabled = true;
+            buttonStart.Enabled = true;
+            buttonReset.Enabled = true;
+            buttonStep.Enabled = true;
+            buttonBack.Enabled = true;
+            buttonLoadData.Enabled = true;
+            buttonStartAndSaveImage.Enabled = true;
+
+            textBoxXmax.Enabled = true;
+            textBoxXmin.Enabled = true;
+            textBoxYmax.Enabled = true;
+            textBoxYmin.Enabled = true;
+            textBoxZmax.Enabled = true;
+            textBoxZmin.Enabled = true;
+
+            checkBoxViewGraph1.Enabled = true;
+            checkBoxViewGraph2.Enabled = true;
+            checkBoxViewGraph3.Enabled = true;
+            checkBoxViewGraph4.Enabled = true;
+
+            checkBoxViewX_Axis1.Enabled = true;
+            checkBoxViewX_Axis2.Enabled = true;
+            checkBoxViewX_Axis3.Enabled = true;
+            checkBoxViewX_Axis4.Enabled = true;
+            checkBoxViewY_Axis1.Enabled = true;
+            checkBoxViewY_Axis2.Enabled = true;
+            checkBoxViewY_Axis3.Enabled = true;
+            checkBoxViewY_Axis4.Enabled = true;
+            checkBoxViewZ_Axis1.Enabled = true;
+            checkBoxViewZ_Axis2.Enabled = true;
+            checkBoxViewZ_Axis3.Enabled = true;
+            checkBoxViewZ_Axis4.Enabled = true;
+
+            checkBoxViewWireFrame1.Enabled = true;
+            checkBoxViewWireFrame2.Enabled = true;
+            checkBoxViewWireFrame3.Enabled = true;
+            checkBoxViewWireFrame4.Enabled = true;
+
+            checkBoxViewGradation1.Enabled = true;
+            checkBoxViewGradation2.Enabled = true;
+            checkBoxViewGradation3.Enabled = true;
+            checkBoxViewGradation4.Enabled = true;
+
+            textBoxAzimuth1.Enabled = true;
+            textBoxAzimuth2.Enabled = true;
+            textBoxAzimuth3.Enabled = true;
+            textBoxAzimuth4.Enabled = true;
+            textBoxZenith1.Enabled = true;
+            textBoxZenith2.Enabled = true;
+            textBoxZenith3.Enabled = true;
+            textBoxZenith4.Enabled = true;
+
+            textBoxX0_1.Enabled = true;
+            textBoxX0_2.Enabled = true;
+            textBoxX0_3.Enabled = true;
+            textBoxX0_4.Enabled = true;
+            textBoxY0_1.Enabled = true;
+            textBoxY0_2.Enabled = true;
+            textBoxY0_3.Enabled = true;
+            textBoxY0_4.Enabled = true;
+
+            numericUpDownSize1.Enabled = true;
+            numericUpDownSize2.Enabled = true;
+            numericUpDownSize3.Enabled = true;
+            numericUpDownSize4.Enabled = true;
+            numericUpDownWireFrameRoughness.Enabled = true;
+            numericUpDownGradationRoughness.Enabled = true;
+            textBoxInterval.Enabled = true;
+            numericUpDownMarkerSize.Enabled = true;
+            comboBoxMarkerColor.Enabled = true;
+
+            checkBoxDispTextData.Enabled = true;
+            checkBoxUseDllFunction.Enabled = true;
+
+            if (Module1.def_b_use_dll_function == view_graph_ver)
+            {
+                checkBoxLoadDllFunctionConditionsAutomatically.Enabled = true;
+            }
+            this.FormBorderStyle = FormBorderStyle.Sizable;
+        }
+
+        #endregion
+
+        #region テキストデータの表示
+
+        /// <summary>
+        /// Draws every particle of one recorded iteration onto the views. The index must be below
+        /// read_iteration's data rows.
+        /// </summary>
+        private void view_read_text_data_image(int iterator)
+        {
+            int temp;
+
+            for (temp = 0; temp < Module1.read_num_swarm; temp++)
+            {
+                view_particle(Module1.get_text_data_x(iterator, temp), Module1.get_text_data_y(iterator, temp), Module1.get_text_data_z(iterator, temp));
+            }
+        }
+
+        /// <summary>
+        /// Shows one replay frame and advances the counter. At iteration 0 only the surface is
+        /// shown. At iteration n it shows data row n-1, while the counter box displays n+1.
+        /// </summary>
+        unsafe void read_text_data_main()
+        {
+            bool view_graph_ver = true;
+
+            if ((Module1.read_data_x != null) && (iteration <= Module1.read_iteration))
+            {
+                view_graph();
+                // Row n-1 is drawn after view_graph, so the particles land on the fresh copies
+                // rather than on the cache.
+                if (iteration > 0)
+                {
+                    Module1.print_text_data(iteration - 1);
+                    view_read_text_data_image(iteration - 1);
+                }
+                textBoxCounter.Text = (iteration + 1).ToString();
+                if (Module1.b_auto_save_graph_images == view_graph_ver)
+                {
+                    save_graph_image(iteration + 1);
+                }
+                iteration++;
+            }
+            else
+            {
+                Module1.b_timer_optmize_finish = true;
+                if ((Module1.read_data_x != null) && (Module1.b_auto_save_graph_images == view_graph_ver))
+                {
+                    MessageBox.Show("Graph image was saved.",
+                         "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                }
+            }
+        }
+
+        #endregion
+
+        #region タイマーオブジェクト
+
+        private void set_timer_optmize()
+        {
+            // int.Parse throws if the box is empty. Callers are expected to have run
+            // check_input_is_normal first.
+            int interval = int.Parse(this.textBoxInterval.Text);
+            // A zero interval falls back to 100 ms, and the box is updated to show the value
+            // actually used.
+            if (interval > 0)
+            {
+                Module1.def_interval = interval;
+            }
+            else
+            {
+                Module1.def_interval = 100;
+                textBoxInterval.Text = "100";
+            }
+            timerOptimize.Interval = Module1.def_interval;
+            Module1.b_timer_optmize_finish = false;
+            this.timerOptimize.Enabled = true;
+        }
+
+        #endregion
+
+        #region フォームのイベント
+
+        /// <summary>
+        /// Shows the cancel dialog on the worker thread. ShowDialog blocks that thread until the
+        /// dialog closes, not the UI thread.
+        /// </summary>
+        private void backgroundWorkerViewGraph_DoWork(object sender, DoWorkEventArgs e)
+        {
+            FormGraphViewCancel form_cancel = new FormGraphViewCancel();
+            fcancel = form_cancel;
+            fcancel.ShowDialog();
+        }
+
+        /// <summary>
+        /// Only sets the finish flag. The timer handler is expected to see it on its next tick, so
+        /// one more frame may still be drawn.
+        /// </summary>
+        private void buttonStop_Click(object sender, EventArgs e)
+        {
+            Module1.b_timer_optmize_finish = true;
+        }
+
+        /// <summary>
+        /// Rewinds to the bare surface and redraws through the same path as the Disp Graph button.
+        /// </summary>
+        private void buttonReset_Click(object sender, EventArgs e)
+        {
+            if (check_number_of_left_and_right_brackets() == false)
+            {
+                return;
+            }
+            iteration = 0;
+            textBoxCounter.Text = "0";
+            buttonViewGraph_Click(sender, e);
+        }
+
+        private void buttonStep_Click(object sender, EventArgs e)
+        {
+            if (check_number_of_left_and_right_brackets() == false)
+            {
+                return;
+            }
+
+            if (Module1.read_data_x == null)
+            {
+                MessageBox.Show("Please load text data.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return;
+            }
+
+            // The counter may reach read_iteration itself. That last call shows the final row,
+            // iteration - 1.
+            if ((iteration <= Module1.read_iteration) && (check_input_is_normal()))
+            {
+                if ((Module1.read_data_x != null) && (iteration <= Module1.read_iteration))
+                {
+                    // Inputs stay locked for the whole frame and are re-enabled afterwards. An
+                    // exception in between would leave them disabled.
+                    control_enabled_false();
+
+                    read_text_data_main();
+
+                    control_enabled_true();
+                }
+            }
+        }
+
+        private void buttonBack_Click(object sender, EventArgs e)
+        {
+            if (check_number_of_left_and_right_brackets() == false)
+            {
+                return;
+            }
+
+            // The step adds 1, so subtracting 2 moves back one frame. From iteration 5 the counter
+            // drops to 3, the step shows row 2 and leaves iteration at 4. Below 2 nothing happens.
+            if (iteration > 1)
+            {
+                iteration -= 2;
+                buttonStep_Click(sender, e);
+            }
+        }
+
+        private void buttonLoadData_Click(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            // The earlier settings are reset before reading, so a failed load does not mix old and
+            // new data.
+            initialize_load_graph_settings();
+
+            /* テキストデータをロード */
+            if (Module1.read_text_data() == view_graph_ver)
+            {
+                /* テキストデータに対応したグラフ設定を表示 */
+                load_graph_settings();
+                MessageBox.Show("Text data loaded.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+            }
+            // The counter is reset even when loading fails.
+            iteration = 0;
+            textBoxCounter.Text = "0";
+        }
+        #endregion
+
+        #region 数値入力制限のイベント
+
+        private void textBoxFormula_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Control keys such as backspace and Ctrl+C/V pass through unfiltered.
+            if (Module1.iscntrl(e.KeyChar) != 0)
+            {
+                e.Handled = false;
+                return;
+            }
+
+            // Digits, ASCII letters and the listed operator characters are allowed. Any other key
+            // is swallowed. Pasted text is not filtered.
+            if (e.KeyChar < 48 || 57 < e.KeyChar)
+            {
+                if (e.KeyChar < 97 || 122 < e.KeyChar)
+                {
+                    if (e.KeyChar < 65 || 90 < e.KeyChar)
+                    {
+                        if ((e.KeyChar != '>')
+                            && (e.KeyChar != '<')
+                            && (e.KeyChar != '!')
+                            && (e.KeyChar != '-')
+                            && (e.KeyChar != '+')
+                            && (e.KeyChar != '*')
+                            && (e.KeyChar != '/')
+                            && (e.KeyChar != '%')
+                            && (e.KeyChar != '(')
+                            && (e.KeyChar != ')')
+                            && (e.KeyChar != ' ')
+                            && (e.KeyChar != '.')
+                            && (e.KeyChar != '=')
+                            )
+                        {
+                            e.Handled = true;
+                        }
+                    }
+                }
+            }
+        }
+
+        private void textBoxXmax_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Backspace and Ctrl+X/C/V are let through. Digits, '-', '.' and 'e'/'E' are allowed
+            // so that exponent forms such as 1e-3 can be typed. The order of characters is not
+            // checked; TryParse does that later.
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-') && (e.KeyChar != '.') && (e.KeyChar != 'e') && (e.KeyChar != 'E'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxXmin_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-') && (e.KeyChar != '.') && (e.KeyChar != 'e') && (e.KeyChar != 'E'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxYmax_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-') && (e.KeyChar != '.') && (e.KeyChar != 'e') && (e.KeyChar != 'E'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxYmin_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-') && (e.KeyChar != '.') && (e.KeyChar != 'e') && (e.KeyChar != 'E'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxZmax_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-') && (e.KeyChar != '.') && (e.KeyChar != 'e') && (e.KeyChar != 'E'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxZmin_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-') && (e.KeyChar != '.') && (e.KeyChar != 'e') && (e.KeyChar != 'E'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        #endregion
+
+        #region 物体を表示かどうかのイベント
+
+        private void checkBoxViewGraph1_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_graph1 = (checkBoxViewGraph1.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewGraph2_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_graph2 = (checkBoxViewGraph2.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewGraph3_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_graph3 = (checkBoxViewGraph3.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewGraph4_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_graph4 = (checkBoxViewGraph4.Checked == view_graph_ver);
+        }
+
+        #endregion
+
+        #region 座標軸を表示かどうかのイベント
+
+        private void checkBoxViewX_Axis1_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_x_axis1 = (checkBoxViewX_Axis1.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewX_Axis2_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_x_axis2 = (checkBoxViewX_Axis2.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewX_Axis3_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_x_axis3 = (checkBoxViewX_Axis3.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewX_Axis4_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_x_axis4 = (checkBoxViewX_Axis4.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewY_Axis1_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_y_axis1 = (checkBoxViewY_Axis1.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewY_Axis2_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_y_axis2 = (checkBoxViewY_Axis2.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewY_Axis3_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_y_axis3 = (checkBoxViewY_Axis3.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewY_Axis4_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_y_axis4 = (checkBoxViewY_Axis4.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewZ_Axis1_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_z_axis1 = (checkBoxViewZ_Axis1.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewZ_Axis2_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_z_axis2 = (checkBoxViewZ_Axis2.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewZ_Axis3_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_z_axis3 = (checkBoxViewZ_Axis3.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewZ_Axis4_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_z_axis4 = (checkBoxViewZ_Axis4.Checked == view_graph_ver);
+        }
+
+        #endregion
+
+        #region ワイヤーフレーム表示かどうかのイベント
+
+        private void checkBoxViewWireFrame1_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_wire_frame1 = (checkBoxViewWireFrame1.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewWireFrame2_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_wire_frame2 = (checkBoxViewWireFrame2.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewWireFrame3_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_wire_frame3 = (checkBoxViewWireFrame3.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewWireFrame4_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_wire_frame4 = (checkBoxViewWireFrame4.Checked == view_graph_ver);
+        }
+
+        #endregion
+
+        #region グラデーション表示かどうかのイベント
+
+        private void checkBoxViewGradation1_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_gradation1 = (checkBoxViewGradation1.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewGradation2_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_gradation2 = (checkBoxViewGradation2.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewGradation3_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_gradation3 = (checkBoxViewGradation3.Checked == view_graph_ver);
+        }
+
+        private void checkBoxViewGradation4_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_gradation4 = (checkBoxViewGradation4.Checked == view_graph_ver);
+        }
+
+        #endregion
+
+        #region 数値入力制限のイベント
+
+        private void textBoxAzimuth1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    // Only digits and '-' can be typed, so the value can only be a signed whole
+                    // number.
+                    if ((e.KeyChar != '-'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxAzimuth2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxAzimuth3_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxAzimuth4_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxZenith1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxZenith2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxZenith3_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxZenith4_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxX0_1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxX0_2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxX0_3_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxX0_4_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxY0_1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxY0_2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxY0_3_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+
+        private void textBoxY0_4_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    if ((e.KeyChar != '-'))
+                    {
+                        e.Handled = true;
+                    }
+                }
+            }
+        }
+        #endregion
+
+        #region スケールの値変更時のイベント
+
+        private void numericUpDownSize1_ValueChanged(object sender, EventArgs e)
+        {
+            Module1.def_size1 = (int)numericUpDownSize1.Value;
+            // The working size is def_size scaled by SIZE_MAG. The wire spacing and color scaling
+            // use this value, not the number shown in the box.
+            actual_size1 = Module1.SIZE_MAG * Module1.def_size1;
+        }
+
+        private void numericUpDownSize2_ValueChanged(object sender, EventArgs e)
+        {
+            Module1.def_size2 = (int)numericUpDownSize2.Value;
+            actual_size2 = Module1.SIZE_MAG * Module1.def_size2;
+        }
+
+        private void numericUpDownSize3_ValueChanged(object sender, EventArgs e)
+        {
+            Module1.def_size3 = (int)numericUpDownSize3.Value;
+            actual_size3 = Module1.SIZE_MAG * Module1.def_size3;
+        }
+
+        private void numericUpDownSize4_ValueChanged(object sender, EventArgs e)
+        {
+            Module1.def_size4 = (int)numericUpDownSize4.Value;
+            actual_size4 = Module1.SIZE_MAG * Module1.def_size4;
+        }
+
+        private void numericUpDownWireFrameRoughness_ValueChanged(object sender, EventArgs e)
+        {
+            Module1.def_wire_frame_roughness = (int)numericUpDownWireFrameRoughness.Value;
+        }
+
+        private void numericUpDownGradationRoughness_ValueChanged(object sender, EventArgs e)
+        {
+            Module1.def_gradation_roughness = (int)numericUpDownGradationRoughness.Value;
+        }
+
+
+        private void textBoxInterval_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if ((e.KeyChar != 0x08) && (e.KeyChar != /* Ctrl+X */ 0x18) && (e.KeyChar != /* Ctrl+C */ 0x03) && (e.KeyChar != /* Ctrl+V */ 0x16))
+            {
+                // '-' is not allowed here, so typed intervals are non-negative. Zero is mapped to
+                // 100 ms when the timer starts.
+                if (e.KeyChar < 0x30 || 0x39 < e.KeyChar)
+                {
+                    e.Handled = true;
+                }
+            }
+        }
+
+        private void numericUpDownMarkerSize_ValueChanged(object sender, EventArgs e)
+        {
+            Module1.def_marker_size = (int)numericUpDownMarkerSize.Value;
+        }
+
+        private void comboBoxMarkerColor_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Module1.def_marker_color = comboBoxMarkerColor.SelectedIndex;
+            // Indices 0 to 12 match the first thirteen combo entries. The remaining entries fall
+            // to the default here and give red.
+            set_marker_color(Module1.def_marker_color);
+        }
+
+        private void checkBoxDispTextData_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_disp_text_data = (checkBoxDispTextData.Checked == view_graph_ver);
+        }
+
+        private void checkBoxUseDllFunction_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            // With a DLL function the typed formula is ignored, so the box is disabled and greyed
+            // out, and only then does the auto-load option apply.
+            if (checkBoxUseDllFunction.Checked == view_graph_ver)
+            {
+                Module1.def_b_use_dll_function = true;
+                checkBoxLoadDllFunctionConditionsAutomatically.Enabled = true;
+                textBoxFormula.Enabled = false;
+                textBoxFormula.BackColor = System.Drawing.SystemColors.ScrollBar;
+            }
+            else
+            {
+                Module1.def_b_use_dll_function = false;
+                checkBoxLoadDllFunctionConditionsAutomatically.Enabled = false;
+                textBoxFormula.Enabled = true;
+                textBoxFormula.BackColor = System.Drawing.SystemColors.Window;
+            }
+        }
+
+        private void checkBoxLoadDllFunctionConditionsAutomatically_CheckedChanged(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            Module1.def_b_load_dll_function_parameters_automatically = (checkBoxLoadDllFunctionConditionsAutomatically.Checked == view_graph_ver);
+        }
+
+        private void MyForm_SizeChanged(object sender, EventArgs e)
+        {
+            // Keeps a 20-pixel margin so that the formula box tracks the window width.
+            textBoxFormula.Width = this.ClientSize.Width - 20;
+        }
+
+        #endregion
+    }
+}
