@@ -652,6 +652,62 @@ namespace OptGraph3D
             }
         }
 
+        /// <summary>
+        /// Makes the pens and brushes of the axes, the wire frame and the underside.
+        /// </summary>
+        private void set_line_color()
+        {
+            pen_graph1_axis_line_color = new Pen(Color.Black);
+            pen_graph2_axis_line_color = new Pen(Color.Black);
+            pen_graph3_axis_line_color = new Pen(Color.Black);
+            pen_graph4_axis_line_color = new Pen(Color.Black);
+
+            pen_graph1_axis_scale_line_color1 = new Pen(Color.Red);
+            pen_graph2_axis_scale_line_color1 = new Pen(Color.Red);
+            pen_graph3_axis_scale_line_color1 = new Pen(Color.Red);
+            pen_graph4_axis_scale_line_color1 = new Pen(Color.Red);
+            pen_graph1_axis_scale_line_color2 = new Pen(Color.Green);
+            pen_graph2_axis_scale_line_color2 = new Pen(Color.Green);
+            pen_graph3_axis_scale_line_color2 = new Pen(Color.Green);
+            pen_graph4_axis_scale_line_color2 = new Pen(Color.Green);
+            pen_graph1_axis_scale_line_color3 = new Pen(Color.Blue);
+            pen_graph2_axis_scale_line_color3 = new Pen(Color.Blue);
+            pen_graph3_axis_scale_line_color3 = new Pen(Color.Blue);
+            pen_graph4_axis_scale_line_color3 = new Pen(Color.Blue);
+
+            gradation_back_side_brush = new SolidBrush(Color.Gray);
+            pen_front_side1 = new Pen(Color.Black);
+            pen_front_side2 = new Pen(Color.DimGray);
+            pen_back_side1 = new Pen(Color.DarkBlue);
+            pen_back_side2 = new Pen(Color.SteelBlue);
+
+            brush_x_axis_scale_bumbering1 = new SolidBrush(Color.Red);
+            brush_x_axis_scale_bumbering2 = new SolidBrush(Color.Red);
+            brush_x_axis_scale_bumbering3 = new SolidBrush(Color.Red);
+            brush_x_axis_scale_bumbering4 = new SolidBrush(Color.Red);
+            brush_y_axis_scale_bumbering1 = new SolidBrush(Color.Green);
+            brush_y_axis_scale_bumbering2 = new SolidBrush(Color.Green);
+            brush_y_axis_scale_bumbering3 = new SolidBrush(Color.Green);
+            brush_y_axis_scale_bumbering4 = new SolidBrush(Color.Green);
+            brush_z_axis_scale_bumbering1 = new SolidBrush(Color.Blue);
+            brush_z_axis_scale_bumbering2 = new SolidBrush(Color.Blue);
+            brush_z_axis_scale_bumbering3 = new SolidBrush(Color.Blue);
+            brush_z_axis_scale_bumbering4 = new SolidBrush(Color.Blue);
+
+            brush_x_axis_label1 = new SolidBrush(Color.DarkRed);
+            brush_x_axis_label2 = new SolidBrush(Color.DarkRed);
+            brush_x_axis_label3 = new SolidBrush(Color.DarkRed);
+            brush_x_axis_label4 = new SolidBrush(Color.DarkRed);
+            brush_y_axis_label1 = new SolidBrush(Color.DarkGreen);
+            brush_y_axis_label2 = new SolidBrush(Color.DarkGreen);
+            brush_y_axis_label3 = new SolidBrush(Color.DarkGreen);
+            brush_y_axis_label4 = new SolidBrush(Color.DarkGreen);
+            brush_z_axis_label1 = new SolidBrush(Color.DarkBlue);
+            brush_z_axis_label2 = new SolidBrush(Color.DarkBlue);
+            brush_z_axis_label3 = new SolidBrush(Color.DarkBlue);
+            brush_z_axis_label4 = new SolidBrush(Color.DarkBlue);
+        }
+
         #endregion
 
         #region グラフ表示用画像の表示
@@ -673,6 +729,111 @@ namespace OptGraph3D
             g5 = Graphics.FromImage(pictureBox5.Image);
             Brush whiteBrush = new SolidBrush(System.Drawing.Color.White);
             g5.FillRectangle(whiteBrush, 0, 0, windows_width, windows_height);
+        }
+
+        /// <summary>
+        /// Each shown view's box is half the graph area's width and height; the places mirror
+        /// make_graph_image. Each gives its box a white image, g1 and the horizon arrays, which
+        /// hold one slot for each column from -Width to Width.
+        /// </summary>
+        private void view_picture_box1()
+        {
+            bool view_graph_ver = true;
+
+            if (Module1.def_b_disp_graph1 == view_graph_ver)
+            {
+                g1 = new_view_image(pictureBox1, 0, 0);
+                XMAX1 = 2 * pictureBox1.Width;
+                YMAX1 = 2 * pictureBox1.Height;
+                ymin1 = new int[XMAX1];
+                ymax1 = new int[XMAX1];
+            }
+            else
+            {
+                pictureBox1.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// View 2 stands right of views 1 and 4, or at the left when both are hidden.
+        /// </summary>
+        private void view_picture_box2()
+        {
+            bool view_graph_ver = true;
+
+            if (Module1.def_b_disp_graph2 == view_graph_ver)
+            {
+                g2 = new_view_image(pictureBox2, ((Module1.def_b_disp_graph1 == view_graph_ver) || (Module1.def_b_disp_graph4 == view_graph_ver)) ? 1 : 0, 0);
+                XMAX2 = 2 * pictureBox2.Width;
+                YMAX2 = 2 * pictureBox2.Height;
+                ymin2 = new int[XMAX2];
+                ymax2 = new int[XMAX2];
+            }
+            else
+            {
+                pictureBox2.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// View 3 stands under view 2, or in its place when it is hidden.
+        /// </summary>
+        private void view_picture_box3()
+        {
+            bool view_graph_ver = true;
+
+            if (Module1.def_b_disp_graph3 == view_graph_ver)
+            {
+                g3 = new_view_image(pictureBox3, ((Module1.def_b_disp_graph1 == view_graph_ver) || (Module1.def_b_disp_graph4 == view_graph_ver)) ? 1 : 0,
+                    (Module1.def_b_disp_graph2 == view_graph_ver) ? 1 : 0);
+                XMAX3 = 2 * pictureBox3.Width;
+                YMAX3 = 2 * pictureBox3.Height;
+                ymin3 = new int[XMAX3];
+                ymax3 = new int[XMAX3];
+            }
+            else
+            {
+                pictureBox3.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// View 4 stands under view 1, or in its place when it is hidden.
+        /// </summary>
+        private void view_picture_box4()
+        {
+            bool view_graph_ver = true;
+
+            if (Module1.def_b_disp_graph4 == view_graph_ver)
+            {
+                g4 = new_view_image(pictureBox4, 0, (Module1.def_b_disp_graph1 == view_graph_ver) ? 1 : 0);
+                XMAX4 = 2 * pictureBox4.Width;
+                YMAX4 = 2 * pictureBox4.Height;
+                ymin4 = new int[XMAX4];
+                ymax4 = new int[XMAX4];
+            }
+            else
+            {
+                pictureBox4.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Places a view's box in the given column and row of the graph area, shows it and gives it
+        /// a white image.
+        /// </summary>
+        private Graphics new_view_image(PictureBox picture_box, int column, int row)
+        {
+            picture_box.Width = (this.ClientSize.Width - textBoxFormulaOld.Right) / 2;
+            picture_box.Height = (this.ClientSize.Height - textBoxFormula.Bottom) / 2;
+            picture_box.Left = textBoxFormulaOld.Right + column * picture_box.Width;
+            picture_box.Top = textBoxFormula.Bottom + row * picture_box.Height;
+            picture_box.Visible = true;
+            picture_box.Image = new Bitmap(picture_box.Width, picture_box.Height);
+            Graphics g = Graphics.FromImage(picture_box.Image);
+            Brush whiteBrush = new SolidBrush(System.Drawing.Color.White);
+            g.FillRectangle(whiteBrush, 0, 0, picture_box.Width, picture_box.Height);
+            return g;
         }
 
         #endregion
@@ -1113,6 +1274,526 @@ namespace OptGraph3D
         }
 
         #endregion
+
+        #region graph 1, 2, 3, 4 描画
+
+        /// <summary>
+        /// Projects a model point (x, y, tmp_z1) onto view 1. Zenith 0 looks straight down and 90
+        /// looks from the side; X0_1 and Y0_1 move the picture right and up.
+        /// </summary>
+        private Point get_next_point1(double x, double y)
+        {
+            return new Point((int)(pictureBox1.Width / 2 + Module1.def_x0_1 + x * COST1 - y * SINT1),
+                (int)(pictureBox1.Height / 2 - Module1.def_y0_1 - (x * SINT_COSP1 + y * COST_COSP1 + tmp_z1 * SINP1)));
+        }
+
+        private Point get_next_point2(double x, double y)
+        {
+            return new Point((int)(pictureBox2.Width / 2 + Module1.def_x0_2 + x * COST2 - y * SINT2),
+                (int)(pictureBox2.Height / 2 - Module1.def_y0_2 - (x * SINT_COSP2 + y * COST_COSP2 + tmp_z2 * SINP2)));
+        }
+
+        private Point get_next_point3(double x, double y)
+        {
+            return new Point((int)(pictureBox3.Width / 2 + Module1.def_x0_3 + x * COST3 - y * SINT3),
+                (int)(pictureBox3.Height / 2 - Module1.def_y0_3 - (x * SINT_COSP3 + y * COST_COSP3 + tmp_z3 * SINP3)));
+        }
+
+        private Point get_next_point4(double x, double y)
+        {
+            return new Point((int)(pictureBox4.Width / 2 + Module1.def_x0_4 + x * COST4 - y * SINT4),
+                (int)(pictureBox4.Height / 2 - Module1.def_y0_4 - (x * SINT_COSP4 + y * COST_COSP4 + tmp_z4 * SINP4)));
+        }
+
+        private unsafe delegate void draw_line_function(int xp, int yp, Point point, Point* point_old);
+
+        private unsafe void draw_graph1()
+        {
+            calc_trigonometric_function1();
+            draw_surface(actual_size1, SINT1 * SINP1, COST1 * SINP1, ymin1, ymax1, YMAX1,
+                Module1.def_b_disp_gradation1, Module1.def_b_disp_wire_frame1, z => tmp_z1 = z,
+                make_point1, get_next_point1, draw_line_x_wire_frame1, draw_line_y_wire_frame1);
+            draw_axes(g1, actual_size1, z => tmp_z1 = z, get_next_point1, pen_graph1_axis_line_color,
+                new Pen[] { pen_graph1_axis_scale_line_color1, pen_graph1_axis_scale_line_color2, pen_graph1_axis_scale_line_color3 },
+                new Brush[] { brush_x_axis_scale_bumbering1, brush_y_axis_scale_bumbering1, brush_z_axis_scale_bumbering1 },
+                new Brush[] { brush_x_axis_label1, brush_y_axis_label1, brush_z_axis_label1 },
+                new bool[] { Module1.def_b_disp_x_axis1, Module1.def_b_disp_y_axis1, Module1.def_b_disp_z_axis1 });
+        }
+
+        private unsafe void draw_graph2()
+        {
+            calc_trigonometric_function2();
+            draw_surface(actual_size2, SINT2 * SINP2, COST2 * SINP2, ymin2, ymax2, YMAX2,
+                Module1.def_b_disp_gradation2, Module1.def_b_disp_wire_frame2, z => tmp_z2 = z,
+                make_point2, get_next_point2, draw_line_x_wire_frame2, draw_line_y_wire_frame2);
+            draw_axes(g2, actual_size2, z => tmp_z2 = z, get_next_point2, pen_graph2_axis_line_color,
+                new Pen[] { pen_graph2_axis_scale_line_color1, pen_graph2_axis_scale_line_color2, pen_graph2_axis_scale_line_color3 },
+                new Brush[] { brush_x_axis_scale_bumbering2, brush_y_axis_scale_bumbering2, brush_z_axis_scale_bumbering2 },
+                new Brush[] { brush_x_axis_label2, brush_y_axis_label2, brush_z_axis_label2 },
+                new bool[] { Module1.def_b_disp_x_axis2, Module1.def_b_disp_y_axis2, Module1.def_b_disp_z_axis2 });
+        }
+
+        private unsafe void draw_graph3()
+        {
+            calc_trigonometric_function3();
+            draw_surface(actual_size3, SINT3 * SINP3, COST3 * SINP3, ymin3, ymax3, YMAX3,
+                Module1.def_b_disp_gradation3, Module1.def_b_disp_wire_frame3, z => tmp_z3 = z,
+                make_point3, get_next_point3, draw_line_x_wire_frame3, draw_line_y_wire_frame3);
+            draw_axes(g3, actual_size3, z => tmp_z3 = z, get_next_point3, pen_graph3_axis_line_color,
+                new Pen[] { pen_graph3_axis_scale_line_color1, pen_graph3_axis_scale_line_color2, pen_graph3_axis_scale_line_color3 },
+                new Brush[] { brush_x_axis_scale_bumbering3, brush_y_axis_scale_bumbering3, brush_z_axis_scale_bumbering3 },
+                new Brush[] { brush_x_axis_label3, brush_y_axis_label3, brush_z_axis_label3 },
+                new bool[] { Module1.def_b_disp_x_axis3, Module1.def_b_disp_y_axis3, Module1.def_b_disp_z_axis3 });
+        }
+
+        private unsafe void draw_graph4()
+        {
+            calc_trigonometric_function4();
+            draw_surface(actual_size4, SINT4 * SINP4, COST4 * SINP4, ymin4, ymax4, YMAX4,
+                Module1.def_b_disp_gradation4, Module1.def_b_disp_wire_frame4, z => tmp_z4 = z,
+                make_point4, get_next_point4, draw_line_x_wire_frame4, draw_line_y_wire_frame4);
+            draw_axes(g4, actual_size4, z => tmp_z4 = z, get_next_point4, pen_graph4_axis_line_color,
+                new Pen[] { pen_graph4_axis_scale_line_color1, pen_graph4_axis_scale_line_color2, pen_graph4_axis_scale_line_color3 },
+                new Brush[] { brush_x_axis_scale_bumbering4, brush_y_axis_scale_bumbering4, brush_z_axis_scale_bumbering4 },
+                new Brush[] { brush_x_axis_label4, brush_y_axis_label4, brush_z_axis_label4 },
+                new bool[] { Module1.def_b_disp_x_axis4, Module1.def_b_disp_y_axis4, Module1.def_b_disp_z_axis4 });
+        }
+
+        /// <summary>
+        /// A real coordinate in min..max as a model coordinate in -actual_size..actual_size, and
+        /// back.
+        /// </summary>
+        private static double to_model(double v, double min, double max, int actual_size)
+        {
+            return (v - min) * 2 * actual_size / (max - min) - actual_size;
+        }
+
+        private static double from_model(double p, double min, double max, int actual_size)
+        {
+            return min + (p + actual_size) * (max - min) / (2 * actual_size);
+        }
+
+        /// <summary>
+        /// Gives the view the model z of the surface at a grid point; false where the function has
+        /// no finite value there.
+        /// </summary>
+        private static bool set_sample(int xp, int yp, int actual_size, Action<double> set_tmp_z)
+        {
+            double z = to_model(Module1.calc_z(from_model(xp, Module1.def_x_min, Module1.def_x_max, actual_size),
+                from_model(yp, Module1.def_y_min, Module1.def_y_max, actual_size)), Module1.def_z_min, Module1.def_z_max, actual_size);
+            if (double.IsNaN(z) || double.IsInfinity(z))
+            {
+                return false;
+            }
+            set_tmp_z(z);
+            return true;
+        }
+
+        private static void reset_horizon(int[] ymin, int[] ymax, int YMAX)
+        {
+            for (int i = 0; i < ymin.Length; i++)
+            {
+                ymin[i] = YMAX;
+                ymax[i] = -YMAX;
+            }
+        }
+
+        /// <summary>
+        /// Draws one view's gradation and wire frame. depth_x and depth_y are SINT*SINP and
+        /// COST*SINP: where positive, x or y runs away from the viewer. Each pass resets the
+        /// horizon and starts from the corner nearest the viewer, so nearer points hide farther ones.
+        /// </summary>
+        private unsafe void draw_surface(int actual_size, double depth_x, double depth_y, int[] ymin, int[] ymax, int YMAX,
+            bool b_disp_gradation, bool b_disp_wire_frame, Action<double> set_tmp_z, Action<double, double> make_point,
+            Func<double, double, Point> get_next_point, draw_line_function draw_line_x, draw_line_function draw_line_y)
+        {
+            int dx = (depth_x < 0) ? -1 : 1;
+            int dy = (depth_y < 0) ? -1 : 1;
+
+            if (b_disp_gradation)
+            {
+                reset_horizon(ymin, ymax, YMAX);
+                for (int i = 0; (i <= 2 * actual_size) && !Module1.b_view_graph_stop; i += Module1.def_gradation_roughness)
+                {
+                    for (int j = 0; (j <= 2 * actual_size) && !Module1.b_view_graph_stop; j += Module1.def_gradation_roughness)
+                    {
+                        int xp = dx * (i - actual_size);
+                        int yp = dy * (j - actual_size);
+                        if (set_sample(xp, yp, actual_size, set_tmp_z))
+                        {
+                            make_point(xp, yp);
+                        }
+                    }
+                }
+            }
+            if (b_disp_wire_frame)
+            {
+                draw_wire_frame(actual_size, dx, dy, true, ymin, ymax, YMAX, set_tmp_z, get_next_point, draw_line_x);
+                draw_wire_frame(actual_size, dy, dx, false, ymin, ymax, YMAX, set_tmp_z, get_next_point, draw_line_y);
+            }
+        }
+
+        /// <summary>
+        /// Draws the lines of constant x (b_x_lines) or of constant y, nearest line first. The lines
+        /// are def_wire_frame_roughness apart, so that one line falls near each wire that
+        /// draw_line_x/y_wire_frame draws; along a line every unit is visited.
+        /// </summary>
+        private unsafe void draw_wire_frame(int actual_size, int d_line, int d_point, bool b_x_lines, int[] ymin, int[] ymax, int YMAX,
+            Action<double> set_tmp_z, Func<double, double, Point> get_next_point, draw_line_function draw_line)
+        {
+            reset_horizon(ymin, ymax, YMAX);
+            for (int i = 0; (i <= 2 * actual_size) && !Module1.b_view_graph_stop; i += Module1.def_wire_frame_roughness)
+            {
+                Point point_old = new Point();
+                bool b_line_start = true;
+                for (int j = 0; (j <= 2 * actual_size) && !Module1.b_view_graph_stop; j++)
+                {
+                    int line = d_line * (i - actual_size);
+                    int p = d_point * (j - actual_size);
+                    int xp = b_x_lines ? line : p;
+                    int yp = b_x_lines ? p : line;
+                    if (!set_sample(xp, yp, actual_size, set_tmp_z))
+                    {
+                        b_line_start = true;
+                        continue;
+                    }
+                    Point point = get_next_point(xp, yp);
+                    if (b_line_start)
+                    {
+                        point_old = point;
+                        b_line_start = false;
+                    }
+                    draw_line(xp, yp, point, &point_old);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Draws each ticked axis along the box edge where the other two model coordinates are
+        /// -actual_size, a scale line every actual_size/5 numbered with the real value it stands
+        /// for, and the axis name past its end.
+        /// </summary>
+        private void draw_axes(Graphics g, int actual_size, Action<double> set_tmp_z, Func<double, double, Point> get_next_point,
+            Pen axis_pen, Pen[] scale_pens, Brush[] numbering_brushes, Brush[] label_brushes, bool[] b_disp_axes)
+        {
+            double[] mins = { Module1.def_x_min, Module1.def_y_min, Module1.def_z_min };
+            double[] maxs = { Module1.def_x_max, Module1.def_y_max, Module1.def_z_max };
+            string[] names = { "X", "Y", "Z" };
+            StringFormat centre = new StringFormat();
+            centre.Alignment = StringAlignment.Center;
+            centre.LineAlignment = StringAlignment.Center;
+
+            for (int k = 0; k < 3; k++)
+            {
+                if (!b_disp_axes[k])
+                {
+                    continue;
+                }
+                // A point on axis k at p, moved out of the box by out_ (along -y for X, -x for Y and Z).
+                Func<double, double, Point> axis_point = (p, out_) =>
+                {
+                    double[] c = { -actual_size, -actual_size, -actual_size };
+                    c[k] = p;
+                    c[(k == 0) ? 1 : 0] -= out_;
+                    set_tmp_z(c[2]);
+                    return get_next_point(c[0], c[1]);
+                };
+                g.DrawLine(axis_pen, axis_point(-actual_size, 0), axis_point(actual_size, 0));
+                for (int n = 0; n <= 10; n++)
+                {
+                    double p = -actual_size + n * actual_size / 5.0;
+                    g.DrawLine(scale_pens[k], axis_point(p, 0), axis_point(p, actual_size / 20.0));
+                    g.DrawString(from_model(p, mins[k], maxs[k], actual_size).ToString("G4"), this.Font, numbering_brushes[k],
+                        axis_point(p, actual_size / 7.0), centre);
+                }
+                g.DrawString(names[k], this.Font, label_brushes[k], axis_point(actual_size * 1.2, 0), centre);
+            }
+        }
+
+        /// <summary>
+        /// Lays out and redraws each view whose parameters changed. The cancel dialog runs on
+        /// backgroundWorkerViewGraph's thread; setting b_view_graph_stop at the end closes it.
+        /// </summary>
+        private void redisplay_graph()
+        {
+            bool view_graph_ver = true;
+
+            Module1.b_view_graph_stop = false;
+            Module1.b_abnormal_termination_occurred = false;
+            if (b_graph_parameter_changed1 == view_graph_ver) { view_picture_box1(); }
+            if (b_graph_parameter_changed4 == view_graph_ver) { view_picture_box4(); }
+            if (b_graph_parameter_changed2 == view_graph_ver) { view_picture_box2(); }
+            if (b_graph_parameter_changed3 == view_graph_ver) { view_picture_box3(); }
+            if (!Module1.set_function())
+            {
+                // Counts as a change next time, so that the same formula gives its message again.
+                Module1.b_abnormal_termination_occurred = true;
+                return;
+            }
+            // A dialog still closing from the last redraw serves this one too.
+            if (!backgroundWorkerViewGraph.IsBusy)
+            {
+                backgroundWorkerViewGraph.RunWorkerAsync();
+            }
+            if ((b_graph_parameter_changed1 == view_graph_ver) && (Module1.def_b_disp_graph1 == view_graph_ver)) { draw_graph1(); }
+            if ((b_graph_parameter_changed2 == view_graph_ver) && (Module1.def_b_disp_graph2 == view_graph_ver)) { draw_graph2(); }
+            if ((b_graph_parameter_changed3 == view_graph_ver) && (Module1.def_b_disp_graph3 == view_graph_ver)) { draw_graph3(); }
+            if ((b_graph_parameter_changed4 == view_graph_ver) && (Module1.def_b_disp_graph4 == view_graph_ver)) { draw_graph4(); }
+            Module1.b_view_graph_stop = true;
+        }
+
+        #endregion
+
+        #region 粒子の表示
+
+        /// <summary>
+        /// Draws one particle, given in real coordinates, on every shown view.
+        /// </summary>
+        private void view_particle(double x, double y, double z)
+        {
+            bool view_graph_ver = true;
+
+            if (Module1.def_b_disp_graph1 == view_graph_ver)
+            {
+                tmp_z1 = to_model(z, Module1.def_z_min, Module1.def_z_max, actual_size1);
+                draw_particle(g1, pictureBox1, get_next_point1(to_model(x, Module1.def_x_min, Module1.def_x_max, actual_size1),
+                    to_model(y, Module1.def_y_min, Module1.def_y_max, actual_size1)), tmp_z1, actual_size1);
+            }
+            if (Module1.def_b_disp_graph2 == view_graph_ver)
+            {
+                tmp_z2 = to_model(z, Module1.def_z_min, Module1.def_z_max, actual_size2);
+                draw_particle(g2, pictureBox2, get_next_point2(to_model(x, Module1.def_x_min, Module1.def_x_max, actual_size2),
+                    to_model(y, Module1.def_y_min, Module1.def_y_max, actual_size2)), tmp_z2, actual_size2);
+            }
+            if (Module1.def_b_disp_graph3 == view_graph_ver)
+            {
+                tmp_z3 = to_model(z, Module1.def_z_min, Module1.def_z_max, actual_size3);
+                draw_particle(g3, pictureBox3, get_next_point3(to_model(x, Module1.def_x_min, Module1.def_x_max, actual_size3),
+                    to_model(y, Module1.def_y_min, Module1.def_y_max, actual_size3)), tmp_z3, actual_size3);
+            }
+            if (Module1.def_b_disp_graph4 == view_graph_ver)
+            {
+                tmp_z4 = to_model(z, Module1.def_z_min, Module1.def_z_max, actual_size4);
+                draw_particle(g4, pictureBox4, get_next_point4(to_model(x, Module1.def_x_min, Module1.def_x_max, actual_size4),
+                    to_model(y, Module1.def_y_min, Module1.def_y_max, actual_size4)), tmp_z4, actual_size4);
+            }
+        }
+
+        /// <summary>
+        /// A filled circle of radius def_marker_size. Marker colours 13 to 15 are the complement of
+        /// the pixel under it, the surface's colour for its height, and that colour's complement.
+        /// </summary>
+        private void draw_particle(Graphics g, PictureBox picture_box, Point point, double model_z, int actual_size)
+        {
+            Color color = particle_color;
+            Bitmap image = (Bitmap)picture_box.Image;
+
+            if (Module1.def_marker_color == 13)
+            {
+                bool inside = (0 <= point.X) && (point.X < image.Width) && (0 <= point.Y) && (point.Y < image.Height);
+                color = GetComplementaryColor(inside ? image.GetPixel(point.X, point.Y) : Color.White);
+            }
+            else if (Module1.def_marker_color >= 14)
+            {
+                color = changeToColor(model_z * 256 / (actual_size * 2));
+                if (Module1.def_marker_color == 15)
+                {
+                    color = GetComplementaryColor(color);
+                }
+            }
+            int r = Module1.def_marker_size;
+            g.FillEllipse(new SolidBrush(color), point.X - r, point.Y - r, 2 * r, 2 * r);
+            picture_box.Invalidate();
+        }
+
+        #endregion
+
+        #region パラメータの表示と取り込み
+
+        /// <summary>
+        /// Shows the settings in def_* in every input but the formula. The sizes' ValueChanged does
+        /// not fire when the value is already shown, so actual_size1..4 are set here too.
+        /// </summary>
+        private void update_graph_parameter()
+        {
+            textBoxXmax.Text = Module1.def_x_max.ToString();
+            textBoxXmin.Text = Module1.def_x_min.ToString();
+            textBoxYmax.Text = Module1.def_y_max.ToString();
+            textBoxYmin.Text = Module1.def_y_min.ToString();
+            textBoxZmax.Text = Module1.def_z_max.ToString();
+            textBoxZmin.Text = Module1.def_z_min.ToString();
+
+            textBoxAzimuth1.Text = Module1.def_azimuth1.ToString();
+            textBoxAzimuth2.Text = Module1.def_azimuth2.ToString();
+            textBoxAzimuth3.Text = Module1.def_azimuth3.ToString();
+            textBoxAzimuth4.Text = Module1.def_azimuth4.ToString();
+            textBoxZenith1.Text = Module1.def_zenith1.ToString();
+            textBoxZenith2.Text = Module1.def_zenith2.ToString();
+            textBoxZenith3.Text = Module1.def_zenith3.ToString();
+            textBoxZenith4.Text = Module1.def_zenith4.ToString();
+            textBoxX0_1.Text = Module1.def_x0_1.ToString();
+            textBoxX0_2.Text = Module1.def_x0_2.ToString();
+            textBoxX0_3.Text = Module1.def_x0_3.ToString();
+            textBoxX0_4.Text = Module1.def_x0_4.ToString();
+            textBoxY0_1.Text = Module1.def_y0_1.ToString();
+            textBoxY0_2.Text = Module1.def_y0_2.ToString();
+            textBoxY0_3.Text = Module1.def_y0_3.ToString();
+            textBoxY0_4.Text = Module1.def_y0_4.ToString();
+
+            checkBoxViewGraph1.Checked = Module1.def_b_disp_graph1;
+            checkBoxViewGraph2.Checked = Module1.def_b_disp_graph2;
+            checkBoxViewGraph3.Checked = Module1.def_b_disp_graph3;
+            checkBoxViewGraph4.Checked = Module1.def_b_disp_graph4;
+            checkBoxViewX_Axis1.Checked = Module1.def_b_disp_x_axis1;
+            checkBoxViewX_Axis2.Checked = Module1.def_b_disp_x_axis2;
+            checkBoxViewX_Axis3.Checked = Module1.def_b_disp_x_axis3;
+            checkBoxViewX_Axis4.Checked = Module1.def_b_disp_x_axis4;
+            checkBoxViewY_Axis1.Checked = Module1.def_b_disp_y_axis1;
+            checkBoxViewY_Axis2.Checked = Module1.def_b_disp_y_axis2;
+            checkBoxViewY_Axis3.Checked = Module1.def_b_disp_y_axis3;
+            checkBoxViewY_Axis4.Checked = Module1.def_b_disp_y_axis4;
+            checkBoxViewZ_Axis1.Checked = Module1.def_b_disp_z_axis1;
+            checkBoxViewZ_Axis2.Checked = Module1.def_b_disp_z_axis2;
+            checkBoxViewZ_Axis3.Checked = Module1.def_b_disp_z_axis3;
+            checkBoxViewZ_Axis4.Checked = Module1.def_b_disp_z_axis4;
+            checkBoxViewWireFrame1.Checked = Module1.def_b_disp_wire_frame1;
+            checkBoxViewWireFrame2.Checked = Module1.def_b_disp_wire_frame2;
+            checkBoxViewWireFrame3.Checked = Module1.def_b_disp_wire_frame3;
+            checkBoxViewWireFrame4.Checked = Module1.def_b_disp_wire_frame4;
+            checkBoxViewGradation1.Checked = Module1.def_b_disp_gradation1;
+            checkBoxViewGradation2.Checked = Module1.def_b_disp_gradation2;
+            checkBoxViewGradation3.Checked = Module1.def_b_disp_gradation3;
+            checkBoxViewGradation4.Checked = Module1.def_b_disp_gradation4;
+
+            numericUpDownSize1.Value = Module1.def_size1;
+            numericUpDownSize2.Value = Module1.def_size2;
+            numericUpDownSize3.Value = Module1.def_size3;
+            numericUpDownSize4.Value = Module1.def_size4;
+            actual_size1 = Module1.SIZE_MAG * Module1.def_size1;
+            actual_size2 = Module1.SIZE_MAG * Module1.def_size2;
+            actual_size3 = Module1.SIZE_MAG * Module1.def_size3;
+            actual_size4 = Module1.SIZE_MAG * Module1.def_size4;
+            numericUpDownWireFrameRoughness.Value = Module1.def_wire_frame_roughness;
+            numericUpDownGradationRoughness.Value = Module1.def_gradation_roughness;
+            textBoxInterval.Text = Module1.def_interval.ToString();
+            numericUpDownMarkerSize.Value = Module1.def_marker_size;
+            comboBoxMarkerColor.SelectedIndex = Module1.def_marker_color;
+
+            checkBoxDispTextData.Checked = Module1.def_b_disp_text_data;
+            checkBoxUseDllFunction.Checked = Module1.def_b_use_dll_function;
+            checkBoxLoadDllFunctionConditionsAutomatically.Checked = Module1.def_b_load_dll_function_parameters_automatically;
+            checkBoxLoadDllFunctionConditionsAutomatically.Enabled = Module1.def_b_use_dll_function;
+        }
+
+        private void window_settings()
+        {
+            this.Location = new Point(0, 0);
+            textBoxFormula.Width = this.ClientSize.Width - 20;
+        }
+
+        private unsafe void formula_settings()
+        {
+            textBoxFormula.Text = new string(Module1.def_formula);
+        }
+
+        /// <summary>
+        /// Takes the text inputs into def_*; check_input_is_normal must have passed. The ticks and
+        /// the numeric inputs set theirs as they change.
+        /// </summary>
+        private void load_graph_parameter()
+        {
+            Module1.set_def_formula(textBoxFormula.Text);
+            Module1.def_x_max = Double.Parse(textBoxXmax.Text);
+            Module1.def_x_min = Double.Parse(textBoxXmin.Text);
+            Module1.def_y_max = Double.Parse(textBoxYmax.Text);
+            Module1.def_y_min = Double.Parse(textBoxYmin.Text);
+            Module1.def_z_max = Double.Parse(textBoxZmax.Text);
+            Module1.def_z_min = Double.Parse(textBoxZmin.Text);
+            Module1.def_azimuth1 = int.Parse(textBoxAzimuth1.Text);
+            Module1.def_azimuth2 = int.Parse(textBoxAzimuth2.Text);
+            Module1.def_azimuth3 = int.Parse(textBoxAzimuth3.Text);
+            Module1.def_azimuth4 = int.Parse(textBoxAzimuth4.Text);
+            Module1.def_zenith1 = int.Parse(textBoxZenith1.Text);
+            Module1.def_zenith2 = int.Parse(textBoxZenith2.Text);
+            Module1.def_zenith3 = int.Parse(textBoxZenith3.Text);
+            Module1.def_zenith4 = int.Parse(textBoxZenith4.Text);
+            Module1.def_x0_1 = int.Parse(textBoxX0_1.Text);
+            Module1.def_x0_2 = int.Parse(textBoxX0_2.Text);
+            Module1.def_x0_3 = int.Parse(textBoxX0_3.Text);
+            Module1.def_x0_4 = int.Parse(textBoxX0_4.Text);
+            Module1.def_y0_1 = int.Parse(textBoxY0_1.Text);
+            Module1.def_y0_2 = int.Parse(textBoxY0_2.Text);
+            Module1.def_y0_3 = int.Parse(textBoxY0_3.Text);
+            Module1.def_y0_4 = int.Parse(textBoxY0_4.Text);
+            Module1.def_interval = int.Parse(textBoxInterval.Text);
+        }
+
+        /// <summary>
+        /// Shows a message and returns false when the formula's '(' and ')' counts differ.
+        /// </summary>
+        private bool check_number_of_left_and_right_brackets()
+        {
+            int left = 0;
+            int right = 0;
+
+            foreach (char c in textBoxFormula.Text)
+            {
+                if (c == '(') { left++; }
+                if (c == ')') { right++; }
+            }
+            if (left != right)
+            {
+                System.Windows.Forms.MessageBox.Show("The numbers of left and right brackets are different.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Puts the six ranges that the user's DLL gives into the range boxes.
+        /// </summary>
+        private unsafe void load_dll_function_parameters()
+        {
+            double x_max, x_min, y_max, y_min, z_max, z_min;
+
+            Module1.function_parameters(&x_max, &x_min, &y_max, &y_min, &z_max, &z_min);
+            textBoxXmax.Text = x_max.ToString();
+            textBoxXmin.Text = x_min.ToString();
+            textBoxYmax.Text = y_max.ToString();
+            textBoxYmin.Text = y_min.ToString();
+            textBoxZmax.Text = z_max.ToString();
+            textBoxZmin.Text = z_min.ToString();
+        }
+
+        private void save_parameters(string file_name)
+        {
+            if (!Module1.write_settings(file_name))
+            {
+                MessageBox.Show("Can't write file " + file_name,
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+            }
+        }
+
+        private void load_parameters(string file_name)
+        {
+            if (Module1.read_settings(file_name))
+            {
+                formula_settings();
+                update_graph_parameter();
+            }
+            else
+            {
+                MessageBox.Show("Can't open file " + file_name,
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+            }
+        }
+
+        #endregion
+
 
         #region 入力データが正常かどうか調べる
 
@@ -1580,6 +2261,118 @@ namespace OptGraph3D
             }
         }
 
+        /// <summary>
+        /// Makes the current parameters the baseline that check_graph_parameter_changed compares
+        /// against.
+        /// </summary>
+        private unsafe void save_graph_parameter_old()
+        {
+            old_windows_width = this.ClientSize.Width;
+            old_windows_height = this.ClientSize.Height;
+            Module1.bfh(old_formula);
+            old_formula = Module1._strdup(Module1.def_formula);
+            old_x_max = Module1.def_x_max;
+            old_x_min = Module1.def_x_min;
+            old_y_max = Module1.def_y_max;
+            old_y_min = Module1.def_y_min;
+            old_z_max = Module1.def_z_max;
+            old_z_min = Module1.def_z_min;
+            old_b_disp_graph1 = Module1.def_b_disp_graph1;
+            old_b_disp_graph2 = Module1.def_b_disp_graph2;
+            old_b_disp_graph3 = Module1.def_b_disp_graph3;
+            old_b_disp_graph4 = Module1.def_b_disp_graph4;
+            old_b_disp_x_axis1 = Module1.def_b_disp_x_axis1;
+            old_b_disp_x_axis2 = Module1.def_b_disp_x_axis2;
+            old_b_disp_x_axis3 = Module1.def_b_disp_x_axis3;
+            old_b_disp_x_axis4 = Module1.def_b_disp_x_axis4;
+            old_b_disp_y_axis1 = Module1.def_b_disp_y_axis1;
+            old_b_disp_y_axis2 = Module1.def_b_disp_y_axis2;
+            old_b_disp_y_axis3 = Module1.def_b_disp_y_axis3;
+            old_b_disp_y_axis4 = Module1.def_b_disp_y_axis4;
+            old_b_disp_z_axis1 = Module1.def_b_disp_z_axis1;
+            old_b_disp_z_axis2 = Module1.def_b_disp_z_axis2;
+            old_b_disp_z_axis3 = Module1.def_b_disp_z_axis3;
+            old_b_disp_z_axis4 = Module1.def_b_disp_z_axis4;
+            old_b_disp_gradation1 = Module1.def_b_disp_gradation1;
+            old_b_disp_gradation2 = Module1.def_b_disp_gradation2;
+            old_b_disp_gradation3 = Module1.def_b_disp_gradation3;
+            old_b_disp_gradation4 = Module1.def_b_disp_gradation4;
+            old_b_disp_wire_frame1 = Module1.def_b_disp_wire_frame1;
+            old_b_disp_wire_frame2 = Module1.def_b_disp_wire_frame2;
+            old_b_disp_wire_frame3 = Module1.def_b_disp_wire_frame3;
+            old_b_disp_wire_frame4 = Module1.def_b_disp_wire_frame4;
+            old_azimuth1 = Module1.def_azimuth1;
+            old_azimuth2 = Module1.def_azimuth2;
+            old_azimuth3 = Module1.def_azimuth3;
+            old_azimuth4 = Module1.def_azimuth4;
+            old_zenith1 = Module1.def_zenith1;
+            old_zenith2 = Module1.def_zenith2;
+            old_zenith3 = Module1.def_zenith3;
+            old_zenith4 = Module1.def_zenith4;
+            old_size1 = Module1.def_size1;
+            old_size2 = Module1.def_size2;
+            old_size3 = Module1.def_size3;
+            old_size4 = Module1.def_size4;
+            old_x0_1 = Module1.def_x0_1;
+            old_x0_2 = Module1.def_x0_2;
+            old_x0_3 = Module1.def_x0_3;
+            old_x0_4 = Module1.def_x0_4;
+            old_y0_1 = Module1.def_y0_1;
+            old_y0_2 = Module1.def_y0_2;
+            old_y0_3 = Module1.def_y0_3;
+            old_y0_4 = Module1.def_y0_4;
+            old_wire_frame_roughness = Module1.def_wire_frame_roughness;
+            old_gradation_roughness = Module1.def_gradation_roughness;
+            old_b_use_dll_function = Module1.def_b_use_dll_function;
+            old_b_load_dll_function_parameters_automatically = Module1.def_b_load_dll_function_parameters_automatically;
+        }
+
+        /// <summary>
+        /// A view changed when its own parameters differ from the baseline. The window size, the
+        /// function, the ranges, the roughnesses and which views are shown count for every view,
+        /// and so does a redraw that was cancelled or failed.
+        /// </summary>
+        private unsafe void check_graph_parameter_changed()
+        {
+            bool b_all_changed = (old_windows_width != this.ClientSize.Width) || (old_windows_height != this.ClientSize.Height)
+                || (new string(old_formula) != new string(Module1.def_formula))
+                || (old_x_max != Module1.def_x_max) || (old_x_min != Module1.def_x_min)
+                || (old_y_max != Module1.def_y_max) || (old_y_min != Module1.def_y_min)
+                || (old_z_max != Module1.def_z_max) || (old_z_min != Module1.def_z_min)
+                || (old_b_use_dll_function != Module1.def_b_use_dll_function)
+                || (old_b_load_dll_function_parameters_automatically != Module1.def_b_load_dll_function_parameters_automatically)
+                || (old_wire_frame_roughness != Module1.def_wire_frame_roughness)
+                || (old_gradation_roughness != Module1.def_gradation_roughness)
+                || (old_b_disp_graph1 != Module1.def_b_disp_graph1) || (old_b_disp_graph2 != Module1.def_b_disp_graph2)
+                || (old_b_disp_graph3 != Module1.def_b_disp_graph3) || (old_b_disp_graph4 != Module1.def_b_disp_graph4)
+                || Module1.b_abnormal_termination_occurred;
+
+            b_graph_parameter_changed1 = b_all_changed
+                || (old_b_disp_x_axis1 != Module1.def_b_disp_x_axis1) || (old_b_disp_y_axis1 != Module1.def_b_disp_y_axis1)
+                || (old_b_disp_z_axis1 != Module1.def_b_disp_z_axis1) || (old_b_disp_gradation1 != Module1.def_b_disp_gradation1)
+                || (old_b_disp_wire_frame1 != Module1.def_b_disp_wire_frame1) || (old_azimuth1 != Module1.def_azimuth1)
+                || (old_zenith1 != Module1.def_zenith1) || (old_size1 != Module1.def_size1)
+                || (old_x0_1 != Module1.def_x0_1) || (old_y0_1 != Module1.def_y0_1);
+            b_graph_parameter_changed2 = b_all_changed
+                || (old_b_disp_x_axis2 != Module1.def_b_disp_x_axis2) || (old_b_disp_y_axis2 != Module1.def_b_disp_y_axis2)
+                || (old_b_disp_z_axis2 != Module1.def_b_disp_z_axis2) || (old_b_disp_gradation2 != Module1.def_b_disp_gradation2)
+                || (old_b_disp_wire_frame2 != Module1.def_b_disp_wire_frame2) || (old_azimuth2 != Module1.def_azimuth2)
+                || (old_zenith2 != Module1.def_zenith2) || (old_size2 != Module1.def_size2)
+                || (old_x0_2 != Module1.def_x0_2) || (old_y0_2 != Module1.def_y0_2);
+            b_graph_parameter_changed3 = b_all_changed
+                || (old_b_disp_x_axis3 != Module1.def_b_disp_x_axis3) || (old_b_disp_y_axis3 != Module1.def_b_disp_y_axis3)
+                || (old_b_disp_z_axis3 != Module1.def_b_disp_z_axis3) || (old_b_disp_gradation3 != Module1.def_b_disp_gradation3)
+                || (old_b_disp_wire_frame3 != Module1.def_b_disp_wire_frame3) || (old_azimuth3 != Module1.def_azimuth3)
+                || (old_zenith3 != Module1.def_zenith3) || (old_size3 != Module1.def_size3)
+                || (old_x0_3 != Module1.def_x0_3) || (old_y0_3 != Module1.def_y0_3);
+            b_graph_parameter_changed4 = b_all_changed
+                || (old_b_disp_x_axis4 != Module1.def_b_disp_x_axis4) || (old_b_disp_y_axis4 != Module1.def_b_disp_y_axis4)
+                || (old_b_disp_z_axis4 != Module1.def_b_disp_z_axis4) || (old_b_disp_gradation4 != Module1.def_b_disp_gradation4)
+                || (old_b_disp_wire_frame4 != Module1.def_b_disp_wire_frame4) || (old_azimuth4 != Module1.def_azimuth4)
+                || (old_zenith4 != Module1.def_zenith4) || (old_size4 != Module1.def_size4)
+                || (old_x0_4 != Module1.def_x0_4) || (old_y0_4 != Module1.def_y0_4);
+        }
+
         #endregion
 
         #region グラフ表示
@@ -1809,6 +2602,27 @@ namespace OptGraph3D
                 return;
             }
             load_graph_parameters();
+        }
+
+        /// <summary>
+        /// Forgets the graph settings of the last text data file.
+        /// </summary>
+        private void initialize_load_graph_settings()
+        {
+            Module1.read_graph_settings.Clear();
+        }
+
+        /// <summary>
+        /// Takes the text data file's graph settings into def_* and shows them in the inputs.
+        /// </summary>
+        private void load_graph_parameters()
+        {
+            foreach (System.Collections.Generic.KeyValuePair<string, string> setting in Module1.read_graph_settings)
+            {
+                Module1.set_setting(setting.Key, setting.Value);
+            }
+            formula_settings();
+            update_graph_parameter();
         }
 
         #endregion
@@ -2181,6 +2995,134 @@ namespace OptGraph3D
             // The counter is reset even when loading fails.
             iteration = 0;
             textBoxCounter.Text = "0";
+        }
+
+        private void buttonViewGraph_Click(object sender, EventArgs e)
+        {
+            bool view_graph_ver = true;
+
+            if (check_number_of_left_and_right_brackets() == false)
+            {
+                return;
+            }
+            if ((Module1.def_b_use_dll_function == view_graph_ver) && (Module1.def_b_load_dll_function_parameters_automatically == view_graph_ver))
+            {
+                if (!Module1.check_function_dll())
+                {
+                    return;
+                }
+                load_dll_function_parameters();
+            }
+            control_enabled_false();
+            view_graph();
+            control_enabled_true();
+        }
+
+        /// <summary>
+        /// Starts the replay from the current counter; the timer draws a frame every Interval.
+        /// </summary>
+        private void start_replay(bool b_save_images)
+        {
+            if (check_number_of_left_and_right_brackets() == false)
+            {
+                return;
+            }
+            if (Module1.read_data_x == null)
+            {
+                MessageBox.Show("Please load text data.",
+                    "", System.Windows.Forms.MessageBoxButtons.OK,
+                    System.Windows.Forms.MessageBoxIcon.Information);
+                return;
+            }
+            if (check_input_is_normal())
+            {
+                control_enabled_false();
+                buttonStop.Enabled = true;
+                Module1.b_auto_save_graph_images = b_save_images;
+                set_timer_optmize();
+            }
+        }
+
+        private void buttonStart_Click(object sender, EventArgs e)
+        {
+            start_replay(false);
+        }
+
+        private void buttonStartAndSaveImage_Click(object sender, EventArgs e)
+        {
+            start_replay(true);
+        }
+
+        /// <summary>
+        /// Draws one frame a tick until the replay ends or Stop is pressed, then unlocks the
+        /// inputs. The timer is off while a frame is drawn, so a message box can't start another.
+        /// </summary>
+        private void timerOptimize_Tick(object sender, EventArgs e)
+        {
+            timerOptimize.Enabled = false;
+            if (Module1.b_timer_optmize_finish == false)
+            {
+                read_text_data_main();
+            }
+            if (Module1.b_timer_optmize_finish)
+            {
+                control_enabled_true();
+                buttonStop.Enabled = false;
+            }
+            else
+            {
+                timerOptimize.Enabled = true;
+            }
+        }
+
+        private void buttonSaveImage_Click(object sender, EventArgs e)
+        {
+            save_graph_image(iteration);
+            MessageBox.Show("Graph image was saved.",
+                "", System.Windows.Forms.MessageBoxButtons.OK,
+                System.Windows.Forms.MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// Takes the inputs as Disp Graph does, then asks where to write them.
+        /// </summary>
+        private void buttonSaveParameters_Click(object sender, EventArgs e)
+        {
+            if (check_number_of_left_and_right_brackets() && check_input_is_normal())
+            {
+                load_graph_parameter();
+                using (SaveFileDialog dialog = new SaveFileDialog())
+                {
+                    dialog.FileName = "default_settings.txt";
+                    dialog.Filter = "Text (*.txt)|*.txt|All files (*.*)|*.*";
+                    if (dialog.ShowDialog() == DialogResult.OK)
+                    {
+                        save_parameters(dialog.FileName);
+                    }
+                }
+            }
+        }
+
+        private void buttonLoadParameters_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "Text (*.txt)|*.txt|All files (*.*)|*.*";
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    load_parameters(dialog.FileName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Ends a running replay and any drawing with the window.
+        /// </summary>
+        private void MyForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            timerOptimize.Enabled = false;
+            Module1.b_timer_optmize_finish = true;
+            Module1.b_view_graph_stop = true;
         }
         #endregion
 

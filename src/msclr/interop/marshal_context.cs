@@ -17,6 +17,16 @@ namespace msclr.interop
     {
         private unsafe sbyte* _ptr;
 
+        /// <summary>
+        /// Copies the string into a native block and writes its pointer to *_to_object. The block
+        /// stays valid only until this object is disposed or finalized.
+        /// </summary>
+        public unsafe NativeBlockHandle(sbyte** _to_object, string _from_object)
+        {
+            _ptr = (sbyte*)Marshal.StringToHGlobalAnsi(_from_object).ToPointer();
+            *_to_object = _ptr;
+        }
+
         ~NativeBlockHandle()
         {
             Dispose(false);
@@ -81,6 +91,16 @@ namespace msclr.interop
 
         public marshal_context()
         {
+        }
+
+        /// <summary>
+        /// Returns the string as a native string that lives as long as this context.
+        /// </summary>
+        public unsafe sbyte* marshal_as(string _from_object)
+        {
+            sbyte* ret;
+            _clean_up_list.AddLast(new NativeBlockHandle(&ret, _from_object));
+            return ret;
         }
 
         protected virtual void Dispose(bool disposing)
