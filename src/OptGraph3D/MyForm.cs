@@ -2267,8 +2267,8 @@ namespace OptGraph3D
         /// </summary>
         private unsafe void save_graph_parameter_old()
         {
-            old_windows_width = this.ClientSize.Width;
-            old_windows_height = this.ClientSize.Height;
+            old_windows_width = this.Width;
+            old_windows_height = this.Height;
             Module1.bfh(old_formula);
             old_formula = Module1._strdup(Module1.def_formula);
             old_x_max = Module1.def_x_max;
@@ -2334,7 +2334,7 @@ namespace OptGraph3D
         /// </summary>
         private unsafe void check_graph_parameter_changed()
         {
-            bool b_all_changed = (old_windows_width != this.ClientSize.Width) || (old_windows_height != this.ClientSize.Height)
+            bool b_all_changed = (old_windows_width != this.Width) || (old_windows_height != this.Height)
                 || (new string(old_formula) != new string(Module1.def_formula))
                 || (old_x_max != Module1.def_x_max) || (old_x_min != Module1.def_x_min)
                 || (old_y_max != Module1.def_y_max) || (old_y_min != Module1.def_y_min)
