@@ -118,18 +118,20 @@ public class GraphTests
             {
                 h.Get<NumericUpDown>("numericUpDownSize" + i).Value = 100;
             }
-            // What the dialog's Cancel does, from another thread once the drawing runs.
+            Assert.True(FormHarness.WaitUntil(() => !h.Get<System.ComponentModel.BackgroundWorker>("backgroundWorkerViewGraph").IsBusy, 5000));
+            Form start_dialog = h.Get<Form>("fcancel");
+            // Presses the dialog's Cancel once the new drawing's dialog is up.
             Thread canceller = new Thread(() =>
             {
-                while (Module1.b_view_graph_stop)
+                Form dialog = null;
+                while (dialog == null || dialog == start_dialog || !dialog.IsHandleCreated || !dialog.Visible)
                 {
-                    Thread.Sleep(10);
+                    Thread.Sleep(20);
+                    dialog = h.Get<Form>("fcancel");
                 }
                 Thread.Sleep(300);
-                Module1.b_view_graph_stop = true;
-                Module1.b_abnormal_termination_occurred = true;
+                dialog.BeginInvoke((Action)(() => ((Button)dialog.Controls["buttonCancel"]).PerformClick()));
             });
-            Module1.b_view_graph_stop = true;
             canceller.Start();
             Stopwatch watch = Stopwatch.StartNew();
             h.Click("buttonViewGraph");
