@@ -113,6 +113,20 @@ public class ReplayTests
     }
 
     [Fact]
+    public void ClosingTheWindowEndsAReplay()
+    {
+        FormHarness.Run(h =>
+        {
+            LoadData(h, data);
+            h.Click("buttonStart");
+            Assert.True(h.Get<Timer>("timerOptimize").Enabled);
+            h.Form.Close();
+            Assert.False(h.Get<Timer>("timerOptimize").Enabled);
+            Assert.True(Module1.b_timer_optmize_finish);
+        });
+    }
+
+    [Fact]
     public void UnreadableOrIncompleteTextDataLoadsNothing()
     {
         FormHarness.Run(h =>
