@@ -17,6 +17,7 @@ namespace OptGraph3D
         private System.Drawing.Graphics g5; // PictureBox5 に表示するグラフィック オブジェクトを作成
 
         private FormGraphViewCancel fcancel;
+        private readonly System.Threading.ManualResetEvent view_graph_cancel_closed = new System.Threading.ManualResetEvent(true);
 
         private System.Drawing.Pen pen_graph1_axis_line_color;
         private System.Drawing.Pen pen_graph2_axis_line_color;
@@ -1512,7 +1513,9 @@ namespace OptGraph3D
 
         /// <summary>
         /// Lays out and redraws each view whose parameters changed. The cancel dialog runs on
-        /// backgroundWorkerViewGraph's thread; setting b_view_graph_stop at the end closes it.
+        /// backgroundWorkerViewGraph's thread; setting b_view_graph_stop at the end closes it, and
+        /// the dialog is waited for: under Mono a message box shown while it is still open keeps it
+        /// from closing, with the window locked.
         /// </summary>
         private void redisplay_graph()
         {
@@ -1530,9 +1533,10 @@ namespace OptGraph3D
                 Module1.b_abnormal_termination_occurred = true;
                 return;
             }
-            // A dialog still closing from the last redraw serves this one too.
+            // Its worker may still be finishing the last redraw's dialog; then this one goes without.
             if (!backgroundWorkerViewGraph.IsBusy)
             {
+                view_graph_cancel_closed.Reset();
                 backgroundWorkerViewGraph.RunWorkerAsync();
             }
             if ((b_graph_parameter_changed1 == view_graph_ver) && (Module1.def_b_disp_graph1 == view_graph_ver)) { draw_graph1(); }
@@ -1540,6 +1544,7 @@ namespace OptGraph3D
             if ((b_graph_parameter_changed3 == view_graph_ver) && (Module1.def_b_disp_graph3 == view_graph_ver)) { draw_graph3(); }
             if ((b_graph_parameter_changed4 == view_graph_ver) && (Module1.def_b_disp_graph4 == view_graph_ver)) { draw_graph4(); }
             Module1.b_view_graph_stop = true;
+            view_graph_cancel_closed.WaitOne();
         }
 
         #endregion
@@ -2902,6 +2907,7 @@ namespace OptGraph3D
             FormGraphViewCancel form_cancel = new FormGraphViewCancel();
             fcancel = form_cancel;
             fcancel.ShowDialog();
+            view_graph_cancel_closed.Set();
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using OptGraph3D;
@@ -138,6 +139,26 @@ public class GraphTests
             canceller.Join();
             Assert.True(watch.ElapsedMilliseconds < 5000, watch.ElapsedMilliseconds + " ms");
             Assert.True(FormHarness.Coloured(h.View(1)) < 5000);
+        });
+    }
+
+    /// <summary>
+    /// Under Mono a message box shown while the cancel dialog is still open keeps it from closing.
+    /// </summary>
+    [Fact]
+    public void AMessageRightAfterARedrawLeavesTheWindowUsable()
+    {
+        FormHarness.Run(h =>
+        {
+            h.Type("textBoxXmax", "");
+            for (int i = 0; i < 5; i++)
+            {
+                typeof(MyForm).GetField("b_graph_parameter_changed1", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(h.Form, true);
+                h.Call("redisplay_graph");
+                h.Call("check_input_is_normal");
+            }
+            Assert.True(FormHarness.WaitUntil(() => !h.Get<System.ComponentModel.BackgroundWorker>("backgroundWorkerViewGraph").IsBusy, 3000));
+            Assert.Contains("Xmax is empty.", h.Messages);
         });
     }
 
