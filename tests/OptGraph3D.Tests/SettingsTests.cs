@@ -23,4 +23,15 @@ public class SettingsTests
         Assert.Equal(33, Module1.def_azimuth1);
         Assert.False(Module1.read_settings(file + ".missing"));
     }
+
+    [Fact]
+    public unsafe void AMarshalContextDisposedTwiceFreesEachBlockOnce()
+    {
+        msclr.interop.marshal_context context = new msclr.interop.marshal_context();
+        char* wide;
+        Assert.Equal("x*y", new string(context.marshal_as("x*y")));
+        context._clean_up_list.AddLast(new msclr.interop.HGlobalUnicodeString(&wide, "x*y"));
+        context.Dispose();
+        context.Dispose();
+    }
 }

@@ -35,6 +35,7 @@ namespace msclr.interop
         protected virtual unsafe void Dispose(bool disposing)
         {
             Module1.bfh(_ptr);
+            _ptr = null;
         }
 
         public void Dispose()
@@ -66,9 +67,11 @@ namespace msclr.interop
 
         protected virtual void Dispose(bool disposing)
         {
-            // Zero guard, so a handle that never got a buffer frees nothing.
+            // Zero guard, so a handle that never got a buffer, or was disposed already, frees
+            // nothing.
             if (_ip != IntPtr.Zero)
                 Marshal.FreeHGlobal(_ip);
+            _ip = IntPtr.Zero;
         }
 
         public void Dispose()
