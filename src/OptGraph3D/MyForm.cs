@@ -726,10 +726,13 @@ namespace OptGraph3D
             pictureBox5.Height = this.ClientSize.Height - textBoxFormula.Bottom;
             int windows_width = pictureBox5.Width;
             int windows_height = pictureBox5.Height;
+            g5?.Dispose();
+            pictureBox5.Image?.Dispose();
             pictureBox5.Image = new Bitmap(windows_width, windows_height);
             g5 = Graphics.FromImage(pictureBox5.Image);
             Brush whiteBrush = new SolidBrush(System.Drawing.Color.White);
             g5.FillRectangle(whiteBrush, 0, 0, windows_width, windows_height);
+            whiteBrush.Dispose();
         }
 
         /// <summary>
@@ -834,6 +837,7 @@ namespace OptGraph3D
             Graphics g = Graphics.FromImage(picture_box.Image);
             Brush whiteBrush = new SolidBrush(System.Drawing.Color.White);
             g.FillRectangle(whiteBrush, 0, 0, picture_box.Width, picture_box.Height);
+            whiteBrush.Dispose();
             return g;
         }
 
@@ -871,6 +875,7 @@ namespace OptGraph3D
                         // = 64.
                         Brush px_brush = new SolidBrush(changeToColor(tmp_z1 * 256 / (actual_size1 * 2)));
                         g1.FillRectangle(px_brush, point.X, point.Y, 1, 1);
+                        px_brush.Dispose();
                     }
                     // A point at or below every earlier point in the column belongs to the
                     // underside and gets the back-side brush. One point can pass both tests when
@@ -898,6 +903,7 @@ namespace OptGraph3D
                         ymin2[pictureBox2.Width + point.X] = point.Y;
                         Brush px_brush = new SolidBrush(changeToColor(tmp_z2 * 256 / (actual_size2 * 2)));
                         g2.FillRectangle(px_brush, point.X, point.Y, 1, 1);
+                        px_brush.Dispose();
                     }
                     if (point.Y >= ymax2[pictureBox2.Width + point.X])
                     {
@@ -922,6 +928,7 @@ namespace OptGraph3D
                         ymin3[pictureBox3.Width + point.X] = point.Y;
                         Brush px_brush = new SolidBrush(changeToColor(tmp_z3 * 256 / (actual_size3 * 2)));
                         g3.FillRectangle(px_brush, point.X, point.Y, 1, 1);
+                        px_brush.Dispose();
                     }
                     if (point.Y >= ymax3[pictureBox3.Width + point.X])
                     {
@@ -946,6 +953,7 @@ namespace OptGraph3D
                         ymin4[pictureBox4.Width + point.X] = point.Y;
                         Brush px_brush = new SolidBrush(changeToColor(tmp_z4 * 256 / (actual_size4 * 2)));
                         g4.FillRectangle(px_brush, point.X, point.Y, 1, 1);
+                        px_brush.Dispose();
                     }
                     if (point.Y >= ymax4[pictureBox4.Width + point.X])
                     {
@@ -1607,7 +1615,9 @@ namespace OptGraph3D
                 }
             }
             int r = Module1.def_marker_size;
-            g.FillEllipse(new SolidBrush(color), point.X - r, point.Y - r, 2 * r, 2 * r);
+            Brush brush = new SolidBrush(color);
+            g.FillEllipse(brush, point.X - r, point.Y - r, 2 * r, 2 * r);
+            brush.Dispose();
             picture_box.Invalidate();
         }
 
@@ -2454,6 +2464,7 @@ namespace OptGraph3D
             // areas instead of the previous frame.
             view_picture_box5();
             Graphics g = Graphics.FromImage(pictureBox5.Image);
+            g5.Dispose();
             g5 = g;
 
             if (Module1.def_b_disp_graph1 == view_graph_ver)
@@ -2521,7 +2532,12 @@ namespace OptGraph3D
                     }
                 }
             }
+            bmp5?.Dispose();
             bmp5 = new Bitmap(pictureBox5.Image);
+            bmp1?.Dispose();
+            bmp2?.Dispose();
+            bmp3?.Dispose();
+            bmp4?.Dispose();
         }
 
         private void save_graph_image(int i)
@@ -2561,21 +2577,29 @@ namespace OptGraph3D
 
             if (Module1.def_b_disp_graph1 == view_graph_ver)
             {
+                g1.Dispose();
+                pictureBox1.Image.Dispose();
                 pictureBox1.Image = new System.Drawing.Bitmap(bmp1);
                 g1 = Graphics.FromImage(pictureBox1.Image);
             }
             if (Module1.def_b_disp_graph2 == view_graph_ver)
             {
+                g2.Dispose();
+                pictureBox2.Image.Dispose();
                 pictureBox2.Image = new System.Drawing.Bitmap(bmp2);
                 g2 = Graphics.FromImage(pictureBox2.Image);
             }
             if (Module1.def_b_disp_graph3 == view_graph_ver)
             {
+                g3.Dispose();
+                pictureBox3.Image.Dispose();
                 pictureBox3.Image = new System.Drawing.Bitmap(bmp3);
                 g3 = Graphics.FromImage(pictureBox3.Image);
             }
             if (Module1.def_b_disp_graph4 == view_graph_ver)
             {
+                g4.Dispose();
+                pictureBox4.Image.Dispose();
                 pictureBox4.Image = new System.Drawing.Bitmap(bmp4);
                 g4 = Graphics.FromImage(pictureBox4.Image);
             }
