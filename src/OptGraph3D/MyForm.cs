@@ -742,9 +742,7 @@ namespace OptGraph3D
         /// </summary>
         private void view_picture_box1()
         {
-            bool view_graph_ver = true;
-
-            if (Module1.def_b_disp_graph1 == view_graph_ver)
+            if (Module1.def_b_disp_graph1)
             {
                 g1 = new_view_image(pictureBox1, 0, 0);
                 XMAX1 = 2 * pictureBox1.Width;
@@ -763,11 +761,9 @@ namespace OptGraph3D
         /// </summary>
         private void view_picture_box2()
         {
-            bool view_graph_ver = true;
-
-            if (Module1.def_b_disp_graph2 == view_graph_ver)
+            if (Module1.def_b_disp_graph2)
             {
-                g2 = new_view_image(pictureBox2, ((Module1.def_b_disp_graph1 == view_graph_ver) || (Module1.def_b_disp_graph4 == view_graph_ver)) ? 1 : 0, 0);
+                g2 = new_view_image(pictureBox2, (Module1.def_b_disp_graph1 || Module1.def_b_disp_graph4) ? 1 : 0, 0);
                 XMAX2 = 2 * pictureBox2.Width;
                 YMAX2 = 2 * pictureBox2.Height;
                 ymin2 = new int[XMAX2];
@@ -784,12 +780,10 @@ namespace OptGraph3D
         /// </summary>
         private void view_picture_box3()
         {
-            bool view_graph_ver = true;
-
-            if (Module1.def_b_disp_graph3 == view_graph_ver)
+            if (Module1.def_b_disp_graph3)
             {
-                g3 = new_view_image(pictureBox3, ((Module1.def_b_disp_graph1 == view_graph_ver) || (Module1.def_b_disp_graph4 == view_graph_ver)) ? 1 : 0,
-                    (Module1.def_b_disp_graph2 == view_graph_ver) ? 1 : 0);
+                g3 = new_view_image(pictureBox3, (Module1.def_b_disp_graph1 || Module1.def_b_disp_graph4) ? 1 : 0,
+                    Module1.def_b_disp_graph2 ? 1 : 0);
                 XMAX3 = 2 * pictureBox3.Width;
                 YMAX3 = 2 * pictureBox3.Height;
                 ymin3 = new int[XMAX3];
@@ -806,11 +800,9 @@ namespace OptGraph3D
         /// </summary>
         private void view_picture_box4()
         {
-            bool view_graph_ver = true;
-
-            if (Module1.def_b_disp_graph4 == view_graph_ver)
+            if (Module1.def_b_disp_graph4)
             {
-                g4 = new_view_image(pictureBox4, 0, (Module1.def_b_disp_graph1 == view_graph_ver) ? 1 : 0);
+                g4 = new_view_image(pictureBox4, 0, Module1.def_b_disp_graph1 ? 1 : 0);
                 XMAX4 = 2 * pictureBox4.Width;
                 YMAX4 = 2 * pictureBox4.Height;
                 ymin4 = new int[XMAX4];
@@ -1527,14 +1519,12 @@ namespace OptGraph3D
         /// </summary>
         private void redisplay_graph()
         {
-            bool view_graph_ver = true;
-
             Module1.b_view_graph_stop = false;
             Module1.b_abnormal_termination_occurred = false;
-            if (b_graph_parameter_changed1 == view_graph_ver) { view_picture_box1(); }
-            if (b_graph_parameter_changed4 == view_graph_ver) { view_picture_box4(); }
-            if (b_graph_parameter_changed2 == view_graph_ver) { view_picture_box2(); }
-            if (b_graph_parameter_changed3 == view_graph_ver) { view_picture_box3(); }
+            if (b_graph_parameter_changed1) { view_picture_box1(); }
+            if (b_graph_parameter_changed4) { view_picture_box4(); }
+            if (b_graph_parameter_changed2) { view_picture_box2(); }
+            if (b_graph_parameter_changed3) { view_picture_box3(); }
             if (!Module1.set_function())
             {
                 // Counts as a change next time, so that the same formula gives its message again.
@@ -1547,10 +1537,10 @@ namespace OptGraph3D
                 view_graph_cancel_closed.Reset();
                 backgroundWorkerViewGraph.RunWorkerAsync();
             }
-            if ((b_graph_parameter_changed1 == view_graph_ver) && (Module1.def_b_disp_graph1 == view_graph_ver)) { draw_graph1(); }
-            if ((b_graph_parameter_changed2 == view_graph_ver) && (Module1.def_b_disp_graph2 == view_graph_ver)) { draw_graph2(); }
-            if ((b_graph_parameter_changed3 == view_graph_ver) && (Module1.def_b_disp_graph3 == view_graph_ver)) { draw_graph3(); }
-            if ((b_graph_parameter_changed4 == view_graph_ver) && (Module1.def_b_disp_graph4 == view_graph_ver)) { draw_graph4(); }
+            if (b_graph_parameter_changed1 && Module1.def_b_disp_graph1) { draw_graph1(); }
+            if (b_graph_parameter_changed2 && Module1.def_b_disp_graph2) { draw_graph2(); }
+            if (b_graph_parameter_changed3 && Module1.def_b_disp_graph3) { draw_graph3(); }
+            if (b_graph_parameter_changed4 && Module1.def_b_disp_graph4) { draw_graph4(); }
             Module1.b_view_graph_stop = true;
             view_graph_cancel_closed.WaitOne();
         }
@@ -1564,27 +1554,25 @@ namespace OptGraph3D
         /// </summary>
         private void view_particle(double x, double y, double z)
         {
-            bool view_graph_ver = true;
-
-            if (Module1.def_b_disp_graph1 == view_graph_ver)
+            if (Module1.def_b_disp_graph1)
             {
                 tmp_z1 = to_model(z, Module1.def_z_min, Module1.def_z_max, actual_size1);
                 draw_particle(g1, pictureBox1, get_next_point1(to_model(x, Module1.def_x_min, Module1.def_x_max, actual_size1),
                     to_model(y, Module1.def_y_min, Module1.def_y_max, actual_size1)), tmp_z1, actual_size1);
             }
-            if (Module1.def_b_disp_graph2 == view_graph_ver)
+            if (Module1.def_b_disp_graph2)
             {
                 tmp_z2 = to_model(z, Module1.def_z_min, Module1.def_z_max, actual_size2);
                 draw_particle(g2, pictureBox2, get_next_point2(to_model(x, Module1.def_x_min, Module1.def_x_max, actual_size2),
                     to_model(y, Module1.def_y_min, Module1.def_y_max, actual_size2)), tmp_z2, actual_size2);
             }
-            if (Module1.def_b_disp_graph3 == view_graph_ver)
+            if (Module1.def_b_disp_graph3)
             {
                 tmp_z3 = to_model(z, Module1.def_z_min, Module1.def_z_max, actual_size3);
                 draw_particle(g3, pictureBox3, get_next_point3(to_model(x, Module1.def_x_min, Module1.def_x_max, actual_size3),
                     to_model(y, Module1.def_y_min, Module1.def_y_max, actual_size3)), tmp_z3, actual_size3);
             }
-            if (Module1.def_b_disp_graph4 == view_graph_ver)
+            if (Module1.def_b_disp_graph4)
             {
                 tmp_z4 = to_model(z, Module1.def_z_min, Module1.def_z_max, actual_size4);
                 draw_particle(g4, pictureBox4, get_next_point4(to_model(x, Module1.def_x_min, Module1.def_x_max, actual_size4),
@@ -2244,32 +2232,30 @@ namespace OptGraph3D
         /// </summary>
         private void save_bitmap()
         {
-            bool view_graph_ver = true;
-
-            if (b_graph_parameter_changed1 == view_graph_ver)
+            if (b_graph_parameter_changed1)
             {
-                if (Module1.def_b_disp_graph1 == view_graph_ver)
+                if (Module1.def_b_disp_graph1)
                 {
                     bmp1 = new Bitmap(pictureBox1.Image);
                 }
             }
-            if (b_graph_parameter_changed2 == view_graph_ver)
+            if (b_graph_parameter_changed2)
             {
-                if (Module1.def_b_disp_graph2 == view_graph_ver)
+                if (Module1.def_b_disp_graph2)
                 {
                     bmp2 = new System.Drawing.Bitmap(pictureBox2.Image);
                 }
             }
-            if (b_graph_parameter_changed3 == view_graph_ver)
+            if (b_graph_parameter_changed3)
             {
-                if (Module1.def_b_disp_graph3 == view_graph_ver)
+                if (Module1.def_b_disp_graph3)
                 {
                     bmp3 = new Bitmap(pictureBox3.Image);
                 }
             }
-            if (b_graph_parameter_changed4 == view_graph_ver)
+            if (b_graph_parameter_changed4)
             {
-                if (Module1.def_b_disp_graph4 == view_graph_ver)
+                if (Module1.def_b_disp_graph4)
                 {
                     bmp4 = new Bitmap(pictureBox4.Image);
                 }
@@ -2399,8 +2385,6 @@ namespace OptGraph3D
         /// </summary>
         private void view_graph()
         {
-            bool view_graph_ver = true;
-
             /* 入力データが正常かどうか調べる */
             if (check_input_is_normal())
             {
@@ -2410,7 +2394,7 @@ namespace OptGraph3D
                 /* グラフパラメータが変化したか調べる */
                 check_graph_parameter_changed();
 
-                if ((b_graph_parameter_changed1 == view_graph_ver) || (b_graph_parameter_changed2 == view_graph_ver) || (b_graph_parameter_changed3 == view_graph_ver) || (b_graph_parameter_changed4 == view_graph_ver))
+                if (b_graph_parameter_changed1 || b_graph_parameter_changed2 || b_graph_parameter_changed3 || b_graph_parameter_changed4)
                 {
                     /* 静止画を表示する */
                     redisplay_graph();
@@ -2434,8 +2418,6 @@ namespace OptGraph3D
         /// </summary>
         private void make_graph_image()
         {
-            bool view_graph_ver = true;
-
             // These locals shadow the cache fields of the same name. The copies come from the
             // picture boxes, so any particles drawn on them are included.
             Bitmap bmp1 = null;
@@ -2443,19 +2425,19 @@ namespace OptGraph3D
             Bitmap bmp3 = null;
             Bitmap bmp4 = null;
 
-            if (Module1.def_b_disp_graph1 == view_graph_ver)
+            if (Module1.def_b_disp_graph1)
             {
                 bmp1 = new Bitmap(pictureBox1.Image);
             }
-            if (Module1.def_b_disp_graph2 == view_graph_ver)
+            if (Module1.def_b_disp_graph2)
             {
                 bmp2 = new Bitmap(pictureBox2.Image);
             }
-            if (Module1.def_b_disp_graph3 == view_graph_ver)
+            if (Module1.def_b_disp_graph3)
             {
                 bmp3 = new Bitmap(pictureBox3.Image);
             }
-            if (Module1.def_b_disp_graph4 == view_graph_ver)
+            if (Module1.def_b_disp_graph4)
             {
                 bmp4 = new Bitmap(pictureBox4.Image);
             }
@@ -2467,47 +2449,47 @@ namespace OptGraph3D
             g5.Dispose();
             g5 = g;
 
-            if (Module1.def_b_disp_graph1 == view_graph_ver)
+            if (Module1.def_b_disp_graph1)
             {
                 g.DrawImage(bmp1, 0, 0);
-                if (Module1.def_b_disp_graph2 == view_graph_ver)
+                if (Module1.def_b_disp_graph2)
                 {
                     // The offsets come from the neighbouring bitmap's size, so views of different
                     // sizes still butt up against each other.
                     g5.DrawImage(bmp2, bmp1.Width, 0);
-                    if (Module1.def_b_disp_graph3 == view_graph_ver)
+                    if (Module1.def_b_disp_graph3)
                     {
                         g5.DrawImage(bmp3, bmp1.Width, bmp2.Height);
                     }
                 }
                 else
                 {
-                    if (Module1.def_b_disp_graph3 == view_graph_ver)
+                    if (Module1.def_b_disp_graph3)
                     {
                         g5.DrawImage(bmp3, bmp1.Width, 0);
                     }
                 }
-                if (Module1.def_b_disp_graph4 == view_graph_ver)
+                if (Module1.def_b_disp_graph4)
                 {
                     g5.DrawImage(bmp4, 0, bmp1.Height);
                 }
             }
             else
             {
-                if (Module1.def_b_disp_graph4 == view_graph_ver)
+                if (Module1.def_b_disp_graph4)
                 {
                     g.DrawImage(bmp4, 0, 0);
-                    if (Module1.def_b_disp_graph2 == view_graph_ver)
+                    if (Module1.def_b_disp_graph2)
                     {
                         g5.DrawImage(bmp2, bmp4.Width, 0);
-                        if (Module1.def_b_disp_graph3 == view_graph_ver)
+                        if (Module1.def_b_disp_graph3)
                         {
                             g5.DrawImage(bmp3, bmp4.Width, bmp2.Height);
                         }
                     }
                     else
                     {
-                        if (Module1.def_b_disp_graph3 == view_graph_ver)
+                        if (Module1.def_b_disp_graph3)
                         {
                             g5.DrawImage(bmp3, bmp4.Width, 0);
                         }
@@ -2515,17 +2497,17 @@ namespace OptGraph3D
                 }
                 else
                 {
-                    if (Module1.def_b_disp_graph2 == view_graph_ver)
+                    if (Module1.def_b_disp_graph2)
                     {
                         g.DrawImage(bmp2, 0, 0);
-                        if (Module1.def_b_disp_graph3 == view_graph_ver)
+                        if (Module1.def_b_disp_graph3)
                         {
                             g5.DrawImage(bmp3, 0, bmp2.Height);
                         }
                     }
                     else
                     {
-                        if (Module1.def_b_disp_graph3 == view_graph_ver)
+                        if (Module1.def_b_disp_graph3)
                         {
                             g.DrawImage(bmp3, 0, 0);
                         }
@@ -2573,30 +2555,28 @@ namespace OptGraph3D
         /// </summary>
         private void view_graph_image()
         {
-            bool view_graph_ver = true;
-
-            if (Module1.def_b_disp_graph1 == view_graph_ver)
+            if (Module1.def_b_disp_graph1)
             {
                 g1.Dispose();
                 pictureBox1.Image.Dispose();
                 pictureBox1.Image = new System.Drawing.Bitmap(bmp1);
                 g1 = Graphics.FromImage(pictureBox1.Image);
             }
-            if (Module1.def_b_disp_graph2 == view_graph_ver)
+            if (Module1.def_b_disp_graph2)
             {
                 g2.Dispose();
                 pictureBox2.Image.Dispose();
                 pictureBox2.Image = new System.Drawing.Bitmap(bmp2);
                 g2 = Graphics.FromImage(pictureBox2.Image);
             }
-            if (Module1.def_b_disp_graph3 == view_graph_ver)
+            if (Module1.def_b_disp_graph3)
             {
                 g3.Dispose();
                 pictureBox3.Image.Dispose();
                 pictureBox3.Image = new System.Drawing.Bitmap(bmp3);
                 g3 = Graphics.FromImage(pictureBox3.Image);
             }
-            if (Module1.def_b_disp_graph4 == view_graph_ver)
+            if (Module1.def_b_disp_graph4)
             {
                 g4.Dispose();
                 pictureBox4.Image.Dispose();
@@ -2752,8 +2732,6 @@ namespace OptGraph3D
         /// </summary>
         private void control_enabled_true()
         {
-            bool view_graph_ver = true;
-
             textBoxFormula.Enabled = true;
             buttonViewGraph.Enabled = true;
             buttonSaveImage.Enabled = true;
@@ -2832,7 +2810,7 @@ namespace OptGraph3D
             checkBoxDispTextData.Enabled = true;
             checkBoxUseDllFunction.Enabled = true;
 
-            if (Module1.def_b_use_dll_function == view_graph_ver)
+            if (Module1.def_b_use_dll_function)
             {
                 checkBoxLoadDllFunctionConditionsAutomatically.Enabled = true;
             }
@@ -2863,8 +2841,6 @@ namespace OptGraph3D
         /// </summary>
         unsafe void read_text_data_main()
         {
-            bool view_graph_ver = true;
-
             if ((Module1.read_data_x != null) && (iteration <= Module1.read_iteration))
             {
                 view_graph();
@@ -2876,7 +2852,7 @@ namespace OptGraph3D
                     view_read_text_data_image(iteration - 1);
                 }
                 textBoxCounter.Text = (iteration + 1).ToString();
-                if (Module1.b_auto_save_graph_images == view_graph_ver)
+                if (Module1.b_auto_save_graph_images)
                 {
                     save_graph_image(iteration + 1);
                 }
@@ -2885,7 +2861,7 @@ namespace OptGraph3D
             else
             {
                 Module1.b_timer_optmize_finish = true;
-                if ((Module1.read_data_x != null) && (Module1.b_auto_save_graph_images == view_graph_ver))
+                if ((Module1.read_data_x != null) && Module1.b_auto_save_graph_images)
                 {
                     MessageBox.Show("Graph image was saved.",
                          "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
@@ -3007,14 +2983,12 @@ namespace OptGraph3D
 
         private void buttonLoadData_Click(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
             // The earlier settings are reset before reading, so a failed load does not mix old and
             // new data.
             initialize_load_graph_settings();
 
             /* テキストデータをロード */
-            if (Module1.read_text_data() == view_graph_ver)
+            if (Module1.read_text_data())
             {
                 /* テキストデータに対応したグラフ設定を表示 */
                 load_graph_settings();
@@ -3029,13 +3003,11 @@ namespace OptGraph3D
 
         private void buttonViewGraph_Click(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
             if (check_number_of_left_and_right_brackets() == false)
             {
                 return;
             }
-            if ((Module1.def_b_use_dll_function == view_graph_ver) && (Module1.def_b_load_dll_function_parameters_automatically == view_graph_ver))
+            if (Module1.def_b_use_dll_function && Module1.def_b_load_dll_function_parameters_automatically)
             {
                 if (!Module1.check_function_dll())
                 {
@@ -3290,30 +3262,22 @@ namespace OptGraph3D
 
         private void checkBoxViewGraph1_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_graph1 = (checkBoxViewGraph1.Checked == view_graph_ver);
+            Module1.def_b_disp_graph1 = checkBoxViewGraph1.Checked;
         }
 
         private void checkBoxViewGraph2_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_graph2 = (checkBoxViewGraph2.Checked == view_graph_ver);
+            Module1.def_b_disp_graph2 = checkBoxViewGraph2.Checked;
         }
 
         private void checkBoxViewGraph3_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_graph3 = (checkBoxViewGraph3.Checked == view_graph_ver);
+            Module1.def_b_disp_graph3 = checkBoxViewGraph3.Checked;
         }
 
         private void checkBoxViewGraph4_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_graph4 = (checkBoxViewGraph4.Checked == view_graph_ver);
+            Module1.def_b_disp_graph4 = checkBoxViewGraph4.Checked;
         }
 
         #endregion
@@ -3322,86 +3286,62 @@ namespace OptGraph3D
 
         private void checkBoxViewX_Axis1_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_x_axis1 = (checkBoxViewX_Axis1.Checked == view_graph_ver);
+            Module1.def_b_disp_x_axis1 = checkBoxViewX_Axis1.Checked;
         }
 
         private void checkBoxViewX_Axis2_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_x_axis2 = (checkBoxViewX_Axis2.Checked == view_graph_ver);
+            Module1.def_b_disp_x_axis2 = checkBoxViewX_Axis2.Checked;
         }
 
         private void checkBoxViewX_Axis3_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_x_axis3 = (checkBoxViewX_Axis3.Checked == view_graph_ver);
+            Module1.def_b_disp_x_axis3 = checkBoxViewX_Axis3.Checked;
         }
 
         private void checkBoxViewX_Axis4_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_x_axis4 = (checkBoxViewX_Axis4.Checked == view_graph_ver);
+            Module1.def_b_disp_x_axis4 = checkBoxViewX_Axis4.Checked;
         }
 
         private void checkBoxViewY_Axis1_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_y_axis1 = (checkBoxViewY_Axis1.Checked == view_graph_ver);
+            Module1.def_b_disp_y_axis1 = checkBoxViewY_Axis1.Checked;
         }
 
         private void checkBoxViewY_Axis2_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_y_axis2 = (checkBoxViewY_Axis2.Checked == view_graph_ver);
+            Module1.def_b_disp_y_axis2 = checkBoxViewY_Axis2.Checked;
         }
 
         private void checkBoxViewY_Axis3_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_y_axis3 = (checkBoxViewY_Axis3.Checked == view_graph_ver);
+            Module1.def_b_disp_y_axis3 = checkBoxViewY_Axis3.Checked;
         }
 
         private void checkBoxViewY_Axis4_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_y_axis4 = (checkBoxViewY_Axis4.Checked == view_graph_ver);
+            Module1.def_b_disp_y_axis4 = checkBoxViewY_Axis4.Checked;
         }
 
         private void checkBoxViewZ_Axis1_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_z_axis1 = (checkBoxViewZ_Axis1.Checked == view_graph_ver);
+            Module1.def_b_disp_z_axis1 = checkBoxViewZ_Axis1.Checked;
         }
 
         private void checkBoxViewZ_Axis2_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_z_axis2 = (checkBoxViewZ_Axis2.Checked == view_graph_ver);
+            Module1.def_b_disp_z_axis2 = checkBoxViewZ_Axis2.Checked;
         }
 
         private void checkBoxViewZ_Axis3_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_z_axis3 = (checkBoxViewZ_Axis3.Checked == view_graph_ver);
+            Module1.def_b_disp_z_axis3 = checkBoxViewZ_Axis3.Checked;
         }
 
         private void checkBoxViewZ_Axis4_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_z_axis4 = (checkBoxViewZ_Axis4.Checked == view_graph_ver);
+            Module1.def_b_disp_z_axis4 = checkBoxViewZ_Axis4.Checked;
         }
 
         #endregion
@@ -3410,30 +3350,22 @@ namespace OptGraph3D
 
         private void checkBoxViewWireFrame1_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_wire_frame1 = (checkBoxViewWireFrame1.Checked == view_graph_ver);
+            Module1.def_b_disp_wire_frame1 = checkBoxViewWireFrame1.Checked;
         }
 
         private void checkBoxViewWireFrame2_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_wire_frame2 = (checkBoxViewWireFrame2.Checked == view_graph_ver);
+            Module1.def_b_disp_wire_frame2 = checkBoxViewWireFrame2.Checked;
         }
 
         private void checkBoxViewWireFrame3_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_wire_frame3 = (checkBoxViewWireFrame3.Checked == view_graph_ver);
+            Module1.def_b_disp_wire_frame3 = checkBoxViewWireFrame3.Checked;
         }
 
         private void checkBoxViewWireFrame4_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_wire_frame4 = (checkBoxViewWireFrame4.Checked == view_graph_ver);
+            Module1.def_b_disp_wire_frame4 = checkBoxViewWireFrame4.Checked;
         }
 
         #endregion
@@ -3442,30 +3374,22 @@ namespace OptGraph3D
 
         private void checkBoxViewGradation1_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_gradation1 = (checkBoxViewGradation1.Checked == view_graph_ver);
+            Module1.def_b_disp_gradation1 = checkBoxViewGradation1.Checked;
         }
 
         private void checkBoxViewGradation2_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_gradation2 = (checkBoxViewGradation2.Checked == view_graph_ver);
+            Module1.def_b_disp_gradation2 = checkBoxViewGradation2.Checked;
         }
 
         private void checkBoxViewGradation3_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_gradation3 = (checkBoxViewGradation3.Checked == view_graph_ver);
+            Module1.def_b_disp_gradation3 = checkBoxViewGradation3.Checked;
         }
 
         private void checkBoxViewGradation4_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_gradation4 = (checkBoxViewGradation4.Checked == view_graph_ver);
+            Module1.def_b_disp_gradation4 = checkBoxViewGradation4.Checked;
         }
 
         #endregion
@@ -3766,18 +3690,14 @@ namespace OptGraph3D
 
         private void checkBoxDispTextData_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_disp_text_data = (checkBoxDispTextData.Checked == view_graph_ver);
+            Module1.def_b_disp_text_data = checkBoxDispTextData.Checked;
         }
 
         private void checkBoxUseDllFunction_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
             // With a DLL function the typed formula is ignored, so the box is disabled and greyed
             // out, and only then does the auto-load option apply.
-            if (checkBoxUseDllFunction.Checked == view_graph_ver)
+            if (checkBoxUseDllFunction.Checked)
             {
                 Module1.def_b_use_dll_function = true;
                 checkBoxLoadDllFunctionConditionsAutomatically.Enabled = true;
@@ -3795,9 +3715,7 @@ namespace OptGraph3D
 
         private void checkBoxLoadDllFunctionConditionsAutomatically_CheckedChanged(object sender, EventArgs e)
         {
-            bool view_graph_ver = true;
-
-            Module1.def_b_load_dll_function_parameters_automatically = (checkBoxLoadDllFunctionConditionsAutomatically.Checked == view_graph_ver);
+            Module1.def_b_load_dll_function_parameters_automatically = checkBoxLoadDllFunctionConditionsAutomatically.Checked;
         }
 
         private void MyForm_SizeChanged(object sender, EventArgs e)
