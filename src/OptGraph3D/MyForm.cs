@@ -844,12 +844,10 @@ namespace OptGraph3D
         /// </summary>
         private void make_point1(double x, double y)
         {
-            bool cancel_judgement = true;
-
             Point point = get_next_point1(x, y);
             // The point is still projected. Drawing is skipped once b_view_graph_stop is true, so
             // a stop takes effect between points rather than between frames.
-            if (Module1.b_view_graph_stop != cancel_judgement)
+            if (!Module1.b_view_graph_stop)
             {
                 // Screen x can be negative down to -Width, so the column index is offset by the
                 // picture width. The check keeps the index inside 0..XMAX1-1. Points outside that
@@ -883,10 +881,8 @@ namespace OptGraph3D
 
         private void make_point2(double x, double y)
         {
-            bool cancel_judgement = true;
-
             Point point = get_next_point2(x, y);
-            if (Module1.b_view_graph_stop != cancel_judgement)
+            if (!Module1.b_view_graph_stop)
             {
                 if ((0 <= (pictureBox2.Width + point.X)) && ((pictureBox2.Width + point.X) < XMAX2))
                 {
@@ -908,10 +904,8 @@ namespace OptGraph3D
 
         private void make_point3(double x, double y)
         {
-            bool cancel_judgement = true;
-
             Point point = get_next_point3(x, y);
-            if (Module1.b_view_graph_stop != cancel_judgement)
+            if (!Module1.b_view_graph_stop)
             {
                 if ((0 <= (pictureBox3.Width + point.X)) && ((pictureBox3.Width + point.X) < XMAX3))
                 {
@@ -933,10 +927,8 @@ namespace OptGraph3D
 
         private void make_point4(double x, double y)
         {
-            bool cancel_judgement = true;
-
             Point point = get_next_point4(x, y);
-            if (Module1.b_view_graph_stop != cancel_judgement)
+            if (!Module1.b_view_graph_stop)
             {
                 if ((0 <= (pictureBox4.Width + point.X)) && ((pictureBox4.Width + point.X) < XMAX4))
                 {
