@@ -331,9 +331,8 @@ namespace OptGraph3D
             }
             // These products depend only on the view angles. Caching them here spares the
             // per-point projection from multiplying them again for every sample.
-            double tmpY = COSP1;
-            COST_COSP1 = COST1 * tmpY;
-            SINT_COSP1 = SINT1 * tmpY;
+            COST_COSP1 = COST1 * COSP1;
+            SINT_COSP1 = SINT1 * COSP1;
         }
 
         private void calc_trigonometric_function2()
@@ -398,9 +397,8 @@ namespace OptGraph3D
                 SINP2 = Math.Sin(zenith2_rad);
                 COSP2 = Math.Cos(zenith2_rad);
             }
-            double tmpY = COSP2;
-            COST_COSP2 = COST2 * tmpY;
-            SINT_COSP2 = SINT2 * tmpY;
+            COST_COSP2 = COST2 * COSP2;
+            SINT_COSP2 = SINT2 * COSP2;
         }
 
         private void calc_trigonometric_function3()
@@ -465,9 +463,8 @@ namespace OptGraph3D
                 SINP3 = Math.Sin(zenith3_rad);
                 COSP3 = Math.Cos(zenith3_rad);
             }
-            double tmpY = COSP3;
-            COST_COSP3 = COST3 * tmpY;
-            SINT_COSP3 = SINT3 * tmpY;
+            COST_COSP3 = COST3 * COSP3;
+            SINT_COSP3 = SINT3 * COSP3;
         }
 
         private void calc_trigonometric_function4()
@@ -532,9 +529,8 @@ namespace OptGraph3D
                 SINP4 = Math.Sin(zenith4_rad);
                 COSP4 = Math.Cos(zenith4_rad);
             }
-            double tmpY = COSP4;
-            COST_COSP4 = COST4 * tmpY;
-            SINT_COSP4 = SINT4 * tmpY;
+            COST_COSP4 = COST4 * COSP4;
+            SINT_COSP4 = SINT4 * COSP4;
         }
 
         #endregion
