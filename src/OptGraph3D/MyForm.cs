@@ -266,11 +266,11 @@ namespace OptGraph3D
             // C# integer division truncates toward zero, so this remainder keeps the sign of the
             // input. For -450 it gives -450 - (-1)*360 = -90, and the next line moves that to 270.
             // The result always lies in 0..359.
-            int azimuth1_mod = azimuth1 - (int)(azimuth1 / 360) * 360;
+            int azimuth1_mod = azimuth1 - (azimuth1 / 360) * 360;
             if (azimuth1_mod < 0) { azimuth1_mod += 360; }
 
             int zenith1 = Module1.def_zenith1;
-            int zenith1_mod = zenith1 - (int)(zenith1 / 360) * 360;
+            int zenith1_mod = zenith1 - (zenith1 / 360) * 360;
             if (zenith1_mod < 0) { zenith1_mod += 360; }
 
             // The quarter turns get exact 0 and ±1 values. Math.Cos of a converted 90 degrees
@@ -338,11 +338,11 @@ namespace OptGraph3D
         private void calc_trigonometric_function2()
         {
             int azimuth2 = Module1.def_azimuth2;
-            int azimuth2_mod = azimuth2 - (int)(azimuth2 / 360) * 360;
+            int azimuth2_mod = azimuth2 - (azimuth2 / 360) * 360;
             if (azimuth2_mod < 0) { azimuth2_mod += 360; }
 
             int zenith2 = Module1.def_zenith2;
-            int zenith2_mod = zenith2 - (int)(zenith2 / 360) * 360;
+            int zenith2_mod = zenith2 - (zenith2 / 360) * 360;
             if (zenith2_mod < 0) { zenith2_mod += 360; }
 
             if (azimuth2_mod == 0)
@@ -404,11 +404,11 @@ namespace OptGraph3D
         private void calc_trigonometric_function3()
         {
             int azimuth3 = Module1.def_azimuth3;
-            int azimuth3_mod = azimuth3 - (int)(azimuth3 / 360) * 360;
+            int azimuth3_mod = azimuth3 - (azimuth3 / 360) * 360;
             if (azimuth3_mod < 0) { azimuth3_mod += 360; }
 
             int zenith3 = Module1.def_zenith3;
-            int zenith3_mod = zenith3 - (int)(zenith3 / 360) * 360;
+            int zenith3_mod = zenith3 - (zenith3 / 360) * 360;
             if (zenith3_mod < 0) { zenith3_mod += 360; }
 
             if (azimuth3_mod == 0)
@@ -470,11 +470,11 @@ namespace OptGraph3D
         private void calc_trigonometric_function4()
         {
             int azimuth4 = Module1.def_azimuth4;
-            int azimuth4_mod = azimuth4 - (int)(azimuth4 / 360) * 360;
+            int azimuth4_mod = azimuth4 - (azimuth4 / 360) * 360;
             if (azimuth4_mod < 0) { azimuth4_mod += 360; }
 
             int zenith4 = Module1.def_zenith4;
-            int zenith4_mod = zenith4 - (int)(zenith4 / 360) * 360;
+            int zenith4_mod = zenith4 - (zenith4 / 360) * 360;
             if (zenith4_mod < 0) { zenith4_mod += 360; }
 
             if (azimuth4_mod == 0)
@@ -960,12 +960,12 @@ namespace OptGraph3D
                     // multiple of actual_size1/10. With actual_size1 = 100 and roughness 1, that
                     // means xp = 0, 10, 20 and so on. actual_size1 must be at least 10, or the
                     // modulus divides by zero.
-                    if (Math.Abs(xp % ((int)(actual_size1 / 10))) < Module1.def_wire_frame_roughness)
+                    if (Math.Abs(xp % (actual_size1 / 10)) < Module1.def_wire_frame_roughness)
                     {
                         // Every second wire (multiples of actual_size1/5) uses the first front
                         // pen. With size 100, xp = 0, 20, 40 use pen_front_side1 and 10, 30 use
                         // pen_front_side2.
-                        if (Math.Abs(xp % ((int)(actual_size1 / 5))) < Module1.def_wire_frame_roughness)
+                        if (Math.Abs(xp % (actual_size1 / 5)) < Module1.def_wire_frame_roughness)
                         {
                             g1.DrawLine(pen_front_side1, *point_old, point);
                         }
@@ -979,9 +979,9 @@ namespace OptGraph3D
                 if (point.Y >= ymax1[pictureBox1.Width + point.X])
                 {
                     ymax1[pictureBox1.Width + point.X] = point.Y;
-                    if (Math.Abs(xp % ((int)(actual_size1 / 10))) < Module1.def_wire_frame_roughness)
+                    if (Math.Abs(xp % (actual_size1 / 10)) < Module1.def_wire_frame_roughness)
                     {
-                        if (Math.Abs(xp % ((int)(actual_size1 / 5))) < Module1.def_wire_frame_roughness)
+                        if (Math.Abs(xp % (actual_size1 / 5)) < Module1.def_wire_frame_roughness)
                         {
                             g1.DrawLine(pen_back_side1, *point_old, point);
                         }
@@ -1002,9 +1002,9 @@ namespace OptGraph3D
                 if (point.Y <= ymin2[pictureBox2.Width + point.X])
                 {
                     ymin2[pictureBox2.Width + point.X] = point.Y;
-                    if (Math.Abs(xp % ((int)(actual_size2 / 10))) < Module1.def_wire_frame_roughness)
+                    if (Math.Abs(xp % (actual_size2 / 10)) < Module1.def_wire_frame_roughness)
                     {
-                        if (Math.Abs(xp % ((int)(actual_size2 / 5))) < Module1.def_wire_frame_roughness)
+                        if (Math.Abs(xp % (actual_size2 / 5)) < Module1.def_wire_frame_roughness)
                         {
                             g2.DrawLine(pen_front_side1, *point_old, point);
                         }
@@ -1017,9 +1017,9 @@ namespace OptGraph3D
                 if (point.Y >= ymax2[pictureBox2.Width + point.X])
                 {
                     ymax2[pictureBox2.Width + point.X] = point.Y;
-                    if (Math.Abs(xp % ((int)(actual_size2 / 10))) < Module1.def_wire_frame_roughness)
+                    if (Math.Abs(xp % (actual_size2 / 10)) < Module1.def_wire_frame_roughness)
                     {
-                        if (Math.Abs(xp % ((int)(actual_size2 / 5))) < Module1.def_wire_frame_roughness)
+                        if (Math.Abs(xp % (actual_size2 / 5)) < Module1.def_wire_frame_roughness)
                         {
                             g2.DrawLine(pen_back_side1, *point_old, point);
                         }
@@ -1040,9 +1040,9 @@ namespace OptGraph3D
                 if (point.Y <= ymin3[pictureBox3.Width + point.X])
                 {
                     ymin3[pictureBox3.Width + point.X] = point.Y;
-                    if (Math.Abs(xp % ((int)(actual_size3 / 10))) < Module1.def_wire_frame_roughness)
+                    if (Math.Abs(xp % (actual_size3 / 10)) < Module1.def_wire_frame_roughness)
                     {
-                        if (Math.Abs(xp % ((int)(actual_size3 / 5))) < Module1.def_wire_frame_roughness)
+                        if (Math.Abs(xp % (actual_size3 / 5)) < Module1.def_wire_frame_roughness)
                         {
                             g3.DrawLine(pen_front_side1, *point_old, point);
                         }
@@ -1055,9 +1055,9 @@ namespace OptGraph3D
                 if (point.Y >= ymax3[pictureBox3.Width + point.X])
                 {
                     ymax3[pictureBox3.Width + point.X] = point.Y;
-                    if (Math.Abs(xp % ((int)(actual_size3 / 10))) < Module1.def_wire_frame_roughness)
+                    if (Math.Abs(xp % (actual_size3 / 10)) < Module1.def_wire_frame_roughness)
                     {
-                        if (Math.Abs(xp % ((int)(actual_size3 / 5))) < Module1.def_wire_frame_roughness)
+                        if (Math.Abs(xp % (actual_size3 / 5)) < Module1.def_wire_frame_roughness)
                         {
                             g3.DrawLine(pen_back_side1, *point_old, point);
                         }
@@ -1078,9 +1078,9 @@ namespace OptGraph3D
                 if (point.Y <= ymin4[pictureBox4.Width + point.X])
                 {
                     ymin4[pictureBox4.Width + point.X] = point.Y;
-                    if (Math.Abs(xp % ((int)(actual_size4 / 10))) < Module1.def_wire_frame_roughness)
+                    if (Math.Abs(xp % (actual_size4 / 10)) < Module1.def_wire_frame_roughness)
                     {
-                        if (Math.Abs(xp % ((int)(actual_size4 / 5))) < Module1.def_wire_frame_roughness)
+                        if (Math.Abs(xp % (actual_size4 / 5)) < Module1.def_wire_frame_roughness)
                         {
                             g4.DrawLine(pen_front_side1, *point_old, point);
                         }
@@ -1093,9 +1093,9 @@ namespace OptGraph3D
                 if (point.Y >= ymax4[pictureBox4.Width + point.X])
                 {
                     ymax4[pictureBox4.Width + point.X] = point.Y;
-                    if (Math.Abs(xp % ((int)(actual_size4 / 10))) < Module1.def_wire_frame_roughness)
+                    if (Math.Abs(xp % (actual_size4 / 10)) < Module1.def_wire_frame_roughness)
                     {
-                        if (Math.Abs(xp % ((int)(actual_size4 / 5))) < Module1.def_wire_frame_roughness)
+                        if (Math.Abs(xp % (actual_size4 / 5)) < Module1.def_wire_frame_roughness)
                         {
                             g4.DrawLine(pen_back_side1, *point_old, point);
                         }
@@ -1117,9 +1117,9 @@ namespace OptGraph3D
                 if (point.Y <= ymin1[pictureBox1.Width + point.X])
                 {
                     ymin1[pictureBox1.Width + point.X] = point.Y;
-                    if (Math.Abs(yp % ((int)(actual_size1 / 10))) < Module1.def_wire_frame_roughness)
+                    if (Math.Abs(yp % (actual_size1 / 10)) < Module1.def_wire_frame_roughness)
                     {
-                        if (Math.Abs(yp % ((int)(actual_size1 / 5))) < Module1.def_wire_frame_roughness)
+                        if (Math.Abs(yp % (actual_size1 / 5)) < Module1.def_wire_frame_roughness)
                         {
                             g1.DrawLine(pen_front_side1, *point_old, point);
                         }
@@ -1132,9 +1132,9 @@ namespace OptGraph3D
                 if (point.Y >= ymax1[pictureBox1.Width + point.X])
                 {
                     ymax1[pictureBox1.Width + point.X] = point.Y;
-                    if (Math.Abs(yp % ((int)(actual_size1 / 10))) < Module1.def_wire_frame_roughness)
+                    if (Math.Abs(yp % (actual_size1 / 10)) < Module1.def_wire_frame_roughness)
                     {
-                        if (Math.Abs(yp % ((int)(actual_size1 / 5))) < Module1.def_wire_frame_roughness)
+                        if (Math.Abs(yp % (actual_size1 / 5)) < Module1.def_wire_frame_roughness)
                         {
                             g1.DrawLine(pen_back_side1, *point_old, point);
                         }
@@ -1155,9 +1155,9 @@ namespace OptGraph3D
                 if (point.Y <= ymin2[pictureBox2.Width + point.X])
                 {
                     ymin2[pictureBox2.Width + point.X] = point.Y;
-                    if (Math.Abs(yp % ((int)(actual_size2 / 10))) < Module1.def_wire_frame_roughness)
+                    if (Math.Abs(yp % (actual_size2 / 10)) < Module1.def_wire_frame_roughness)
                     {
-                        if (Math.Abs(yp % ((int)(actual_size2 / 5))) < Module1.def_wire_frame_roughness)
+                        if (Math.Abs(yp % (actual_size2 / 5)) < Module1.def_wire_frame_roughness)
                         {
                             g2.DrawLine(pen_front_side1, *point_old, point);
                         }
@@ -1170,9 +1170,9 @@ namespace OptGraph3D
                 if (point.Y >= ymax2[pictureBox2.Width + point.X])
                 {
                     ymax2[pictureBox2.Width + point.X] = point.Y;
-                    if (Math.Abs(yp % ((int)(actual_size2 / 10))) < Module1.def_wire_frame_roughness)
+                    if (Math.Abs(yp % (actual_size2 / 10)) < Module1.def_wire_frame_roughness)
                     {
-                        if (Math.Abs(yp % ((int)(actual_size2 / 5))) < Module1.def_wire_frame_roughness)
+                        if (Math.Abs(yp % (actual_size2 / 5)) < Module1.def_wire_frame_roughness)
                         {
                             g2.DrawLine(pen_back_side1, *point_old, point);
                         }
@@ -1193,9 +1193,9 @@ namespace OptGraph3D
                 if (point.Y <= ymin3[pictureBox3.Width + point.X])
                 {
                     ymin3[pictureBox3.Width + point.X] = point.Y;
-                    if (Math.Abs(yp % ((int)(actual_size3 / 10))) < Module1.def_wire_frame_roughness)
+                    if (Math.Abs(yp % (actual_size3 / 10)) < Module1.def_wire_frame_roughness)
                     {
-                        if (Math.Abs(yp % ((int)(actual_size3 / 5))) < Module1.def_wire_frame_roughness)
+                        if (Math.Abs(yp % (actual_size3 / 5)) < Module1.def_wire_frame_roughness)
                         {
                             g3.DrawLine(pen_front_side1, *point_old, point);
                         }
@@ -1208,9 +1208,9 @@ namespace OptGraph3D
                 if (point.Y >= ymax3[pictureBox3.Width + point.X])
                 {
                     ymax3[pictureBox3.Width + point.X] = point.Y;
-                    if (Math.Abs(yp % ((int)(actual_size3 / 10))) < Module1.def_wire_frame_roughness)
+                    if (Math.Abs(yp % (actual_size3 / 10)) < Module1.def_wire_frame_roughness)
                     {
-                        if (Math.Abs(yp % ((int)(actual_size3 / 5))) < Module1.def_wire_frame_roughness)
+                        if (Math.Abs(yp % (actual_size3 / 5)) < Module1.def_wire_frame_roughness)
                         {
                             g3.DrawLine(pen_back_side1, *point_old, point);
                         }
@@ -1231,9 +1231,9 @@ namespace OptGraph3D
                 if (point.Y <= ymin4[pictureBox4.Width + point.X])
                 {
                     ymin4[pictureBox4.Width + point.X] = point.Y;
-                    if (Math.Abs(yp % ((int)(actual_size4 / 10))) < Module1.def_wire_frame_roughness)
+                    if (Math.Abs(yp % (actual_size4 / 10)) < Module1.def_wire_frame_roughness)
                     {
-                        if (Math.Abs(yp % ((int)(actual_size4 / 5))) < Module1.def_wire_frame_roughness)
+                        if (Math.Abs(yp % (actual_size4 / 5)) < Module1.def_wire_frame_roughness)
                         {
                             g4.DrawLine(pen_front_side1, *point_old, point);
                         }
@@ -1246,9 +1246,9 @@ namespace OptGraph3D
                 if (point.Y >= ymax4[pictureBox4.Width + point.X])
                 {
                     ymax4[pictureBox4.Width + point.X] = point.Y;
-                    if (Math.Abs(yp % ((int)(actual_size4 / 10))) < Module1.def_wire_frame_roughness)
+                    if (Math.Abs(yp % (actual_size4 / 10)) < Module1.def_wire_frame_roughness)
                     {
-                        if (Math.Abs(yp % ((int)(actual_size4 / 5))) < Module1.def_wire_frame_roughness)
+                        if (Math.Abs(yp % (actual_size4 / 5)) < Module1.def_wire_frame_roughness)
                         {
                             g4.DrawLine(pen_back_side1, *point_old, point);
                         }
