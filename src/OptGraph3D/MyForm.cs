@@ -2892,8 +2892,7 @@ namespace OptGraph3D
         /// </summary>
         private void backgroundWorkerViewGraph_DoWork(object sender, DoWorkEventArgs e)
         {
-            FormGraphViewCancel form_cancel = new FormGraphViewCancel();
-            fcancel = form_cancel;
+            fcancel = new FormGraphViewCancel();
             fcancel.ShowDialog();
             view_graph_cancel_closed.Set();
         }
