@@ -2815,11 +2815,11 @@ namespace OptGraph3D
         /// </summary>
         private void view_read_text_data_image(int iterator)
         {
-            int temp;
+            int particle;
 
-            for (temp = 0; temp < Module1.read_num_swarm; temp++)
+            for (particle = 0; particle < Module1.read_num_swarm; particle++)
             {
-                view_particle(Module1.get_text_data_x(iterator, temp), Module1.get_text_data_y(iterator, temp), Module1.get_text_data_z(iterator, temp));
+                view_particle(Module1.get_text_data_x(iterator, particle), Module1.get_text_data_y(iterator, particle), Module1.get_text_data_z(iterator, particle));
             }
         }
 
