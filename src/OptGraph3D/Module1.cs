@@ -117,7 +117,7 @@ internal static unsafe class Module1
     /// <summary>
     /// Frees a native block made by NativeBlockHandle or _strdup. A null block frees nothing.
     /// </summary>
-    public static void bfh(sbyte* block)
+    public static void free(sbyte* block)
     {
         Marshal.FreeHGlobal((IntPtr)block);
     }
@@ -194,7 +194,7 @@ internal static unsafe class Module1
         using (marshal_context context = new marshal_context())
         {
             sbyte* native_formula = context.marshal_as(formula);
-            bfh(def_formula);
+            free(def_formula);
             def_formula = _strdup(native_formula);
         }
     }

@@ -2258,7 +2258,7 @@ namespace OptGraph3D
         {
             old_windows_width = this.Width;
             old_windows_height = this.Height;
-            Module1.bfh(old_formula);
+            Module1.free(old_formula);
             old_formula = Module1._strdup(Module1.def_formula);
             old_x_max = Module1.def_x_max;
             old_x_min = Module1.def_x_min;

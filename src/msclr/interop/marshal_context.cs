@@ -34,7 +34,7 @@ namespace msclr.interop
 
         protected virtual unsafe void Dispose(bool disposing)
         {
-            Module1.bfh(_ptr);
+            Module1.free(_ptr);
             _ptr = null;
         }
 
