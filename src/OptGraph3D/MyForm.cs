@@ -1392,7 +1392,7 @@ namespace OptGraph3D
         /// COST*SINP: where positive, x or y runs away from the viewer. Each pass resets the
         /// horizon and starts from the corner nearest the viewer, so nearer points hide farther ones.
         /// </summary>
-        private unsafe void draw_surface(int actual_size, double depth_x, double depth_y, int[] ymin, int[] ymax, int YMAX,
+        private void draw_surface(int actual_size, double depth_x, double depth_y, int[] ymin, int[] ymax, int YMAX,
             bool b_disp_gradation, bool b_disp_wire_frame, Action<double> set_tmp_z, Action<double, double> make_point,
             Func<double, double, Point> get_next_point, draw_line_function draw_line_x, draw_line_function draw_line_y)
         {
@@ -2827,7 +2827,7 @@ namespace OptGraph3D
         /// Shows one replay frame and advances the counter. At iteration 0 only the surface is
         /// shown. At iteration n it shows data row n-1, while the counter box displays n+1.
         /// </summary>
-        unsafe void read_text_data_main()
+        void read_text_data_main()
         {
             if ((Module1.read_data_x != null) && (iteration <= Module1.read_iteration))
             {
