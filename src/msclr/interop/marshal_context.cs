@@ -55,8 +55,7 @@ namespace msclr.interop
         /// </summary>
         public unsafe HGlobalUnicodeString(char** _to_object, string _from_object)
         {
-            IntPtr marshaled = Marshal.StringToHGlobalUni(_from_object);
-            _ip = marshaled;
+            _ip = Marshal.StringToHGlobalUni(_from_object);
             *_to_object = (char*)_ip.ToPointer();
         }
 
