@@ -1798,8 +1798,8 @@ namespace OptGraph3D
             double Xmax, Xmin, Ymax, Ymin, Zmax, Zmin;
             int Azimuth1, Azimuth2, Azimuth3, Azimuth4;
             int Zenith1, Zenith2, Zenith3, Zenith4;
-            int Xo_1, Xo_2, Xo_3, Xo_4;
-            int Yo_1, Yo_2, Yo_3, Yo_4;
+            int X0_1, X0_2, X0_3, X0_4;
+            int Y0_1, Y0_2, Y0_3, Y0_4;
             int Interval;
 
             if (String.IsNullOrEmpty(textBoxFormula.Text))
@@ -2070,7 +2070,7 @@ namespace OptGraph3D
                 return false;
             }
 
-            if (!int.TryParse(this.textBoxX0_1.Text, out Xo_1))
+            if (!int.TryParse(this.textBoxX0_1.Text, out X0_1))
             {
                 System.Windows.Forms.MessageBox.Show("X0_1 is abnormal.",
                     "", System.Windows.Forms.MessageBoxButtons.OK,
@@ -2086,7 +2086,7 @@ namespace OptGraph3D
                 return false;
             }
 
-            if (!int.TryParse(this.textBoxX0_2.Text, out Xo_2))
+            if (!int.TryParse(this.textBoxX0_2.Text, out X0_2))
             {
                 System.Windows.Forms.MessageBox.Show("X0_2 is abnormal.",
                     "", System.Windows.Forms.MessageBoxButtons.OK,
@@ -2102,7 +2102,7 @@ namespace OptGraph3D
                 return false;
             }
 
-            if (!int.TryParse(this.textBoxX0_3.Text, out Xo_3))
+            if (!int.TryParse(this.textBoxX0_3.Text, out X0_3))
             {
                 System.Windows.Forms.MessageBox.Show("X0_3 is abnormal.",
                     "", System.Windows.Forms.MessageBoxButtons.OK,
@@ -2118,7 +2118,7 @@ namespace OptGraph3D
                 return false;
             }
 
-            if (!int.TryParse(this.textBoxX0_4.Text, out Xo_4))
+            if (!int.TryParse(this.textBoxX0_4.Text, out X0_4))
             {
                 System.Windows.Forms.MessageBox.Show("X0_4 is abnormal.",
                     "", System.Windows.Forms.MessageBoxButtons.OK,
@@ -2134,7 +2134,7 @@ namespace OptGraph3D
                 return false;
             }
 
-            if (!int.TryParse(this.textBoxY0_1.Text, out Yo_1))
+            if (!int.TryParse(this.textBoxY0_1.Text, out Y0_1))
             {
                 System.Windows.Forms.MessageBox.Show("Y0_1 is abnormal.",
                     "", System.Windows.Forms.MessageBoxButtons.OK,
@@ -2150,7 +2150,7 @@ namespace OptGraph3D
                 return false;
             }
 
-            if (!int.TryParse(this.textBoxY0_2.Text, out Yo_2))
+            if (!int.TryParse(this.textBoxY0_2.Text, out Y0_2))
             {
                 System.Windows.Forms.MessageBox.Show("Y0_2 is abnormal.",
                     "", System.Windows.Forms.MessageBoxButtons.OK,
@@ -2166,7 +2166,7 @@ namespace OptGraph3D
                 return false;
             }
 
-            if (!int.TryParse(this.textBoxY0_3.Text, out Yo_3))
+            if (!int.TryParse(this.textBoxY0_3.Text, out Y0_3))
             {
                 System.Windows.Forms.MessageBox.Show("Y0_3 is abnormal.",
                     "", System.Windows.Forms.MessageBoxButtons.OK,
@@ -2182,7 +2182,7 @@ namespace OptGraph3D
                 return false;
             }
 
-            if (!int.TryParse(this.textBoxY0_4.Text, out Yo_4))
+            if (!int.TryParse(this.textBoxY0_4.Text, out Y0_4))
             {
                 System.Windows.Forms.MessageBox.Show("Y0_4 is abnormal.",
                     "", System.Windows.Forms.MessageBoxButtons.OK,
